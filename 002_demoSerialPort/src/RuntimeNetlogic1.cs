@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using UAManagedCore;
+using OpcUa = UAManagedCore.OpcUa;
+using DalteLin.NetLogic;
+
+/// <summary>
+/// Defines the <see cref="RuntimeNetlogic1" />
+/// </summary>
+public class RuntimeNetlogic1 : BaseNetLogic
+{
+	/// <summary>
+	/// Defines the serialPort
+	/// </summary>
+	private DalteLin.SerialPort.SerialPort serialPort;
+
+	/// <summary>
+	/// Defines the periodicTask
+	/// </summary>
+	private PeriodicTask periodicTask;
+
+	/// <summary>
+	/// Defines the tag
+	/// </summary>
+	private IUAVariable tag;
+
+	/// <summary>
+	/// Defines the observer
+	/// </summary>
+	private IEventObserver observer;
+
+	/// <summary>
+	/// Defines the registration
+	/// </summary>
+	private IEventRegistration registration;
+
+	/// <summary>
+	/// Defines the CRCSizeInBytes
+	/// </summary>
+	private readonly int CRCSizeInBytes = 2;
+
+	/// <summary>
+	/// The Start
+	/// </summary>
+	public override void Start()
+	{
+		serialPort = (DalteLin.SerialPort.SerialPort)Owner;
+		serialPort.Baudrate = 14400;
+		tag = serialPort.Get<IUAVariable>("tag1");
+		observer = new CallbackVariableChangeObserver(OnCommunicationStatusVariableValueChanged);
+		// Only status changes are logged, not every poll.
+		registration = serialPort.CommunicationStatusVariable.RegisterEventObserver(observer, EventType.VariableValueChanged, 0);
+		periodicTask = new PeriodicTask(Read, 300, Owner);
+		periodicTask.Start();
+	}
+
+	/// <summary>
+	/// The Read
+	/// </summary>
+	private void Read()
+	{
+		// Any failure, including a short or missing reply, is swallowed so that the next 300 ms
+		// tick still runs; nothing is logged.
+		try
+		{
+			ReadImpl();
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	/// <summary>
+	/// The ReadImpl
+	/// </summary>
+	private void ReadImpl()
+	{
+		serialPort.WriteBytes(Serialize());
+		byte[] array = serialPort.ReadBytes(3u);
+		// Bit 7 of the second byte marks an exception reply; only the first 3 bytes have been read
+		// at this point, so the rest of the frame is read only when this bit is clear.
+		if ((array[1] & 0x80) == 0)
+		{
+			// The third byte is the payload byte count; the 2 CRC bytes follow the payload, so one
+			// register gives 2 + 2 = 4 more bytes.
+			array = serialPort.ReadBytes((uint)(array[2] + CRCSizeInBytes));
+			tag.Value = Deserialize(array);
+		}
+		else
+		{
+			Log.Error("Failed to read from Modbus");
+		}
+	}
+
+	/// <summary>
+	/// The Serialize
+	/// </summary>
+	/// <returns>The <see cref="byte[]"/></returns>
+	private byte[] Serialize()
+	{
+		List<byte> list = new List<byte>
+		{
+			1,
+			3,
+			0,
+			0,
+			0,
+			1,
+			132,
+			10
+		};
+		return list.ToArray();
+	}
+
+	/// <summary>
+	/// The Deserialize
+	/// </summary>
+	/// <param name="buffer">The buffer<see cref="byte[]"/></param>
+	/// <returns>The <see cref="ushort"/></returns>
+	private ushort Deserialize(byte[] buffer)
+	{
+		// The buffer starts at the payload, so the value is high byte first: bytes 0x12, 0x34 give
+		// 0x1234. Trailing CRC bytes are ignored.
+		ushort num = buffer[1];
+		ushort num2 = (ushort)(buffer[0] << 8);
+		return (ushort)(num | num2);
+	}
+
+	/// <summary>
+	/// The ReadASCIIImpl
+	/// </summary>
+	private void ReadASCIIImpl()
+	{
+		serialPort.WriteChars(SerializeASCII());
+		char[] array = serialPort.ReadCharsUntil("\r\n");
+		// This tests the second character of the reply, not a decoded byte.
+		if ((array[1] & 0x80) == 0)
+		{
+			tag.Value = DeserializeASCII(array);
+		}
+		else
+		{
+			Log.Error("Failed to read from Modbus");
+		}
+	}
+
+	/// <summary>
+	/// The SerializeASCII
+	/// </summary>
+	/// <returns>The <see cref="char[]"/></returns>
+	private char[] SerializeASCII()
+	{
+		List<char> list = new List<char>
+		{
+			':',
+			'0',
+			'1',
+			'0',
+			'3',
+			'0',
+			'0',
+			'0',
+			'0',
+			'0',
+			'0',
+			'0',
+			'1',
+			'F',
+			'B',
+			'\r',
+			'\n'
+		};
+		return list.ToArray();
+	}
+
+	/// <summary>
+	/// The DeserializeASCII
+	/// </summary>
+	/// <param name="buffer">The buffer<see cref="char[]"/></param>
+	/// <returns>The <see cref="ushort"/></returns>
+	private ushort DeserializeASCII(char[] buffer)
+	{
+		char[] array = new char[3];
+		// Takes 3 hex characters starting at index 8 of the reply, so at most 0xFFF is returned.
+		Array.Copy(buffer, 8, array, 0, array.Length);
+		return ushort.Parse(new string(array), System.Globalization.NumberStyles.HexNumber);
+	}
+
+	/// <summary>
+	/// The OnCommunicationStatusVariableValueChanged
+	/// </summary>
+	/// <param name="variable">The variable<see cref="IUAVariable"/></param>
+	/// <param name="newValue">The newValue<see cref="UAValue"/></param>
+	/// <param name="oldValue">The oldValue<see cref="UAValue"/></param>
+	/// <param name="indexes">The indexes<see cref="uint[]"/></param>
+	/// <param name="senderId">The senderId<see cref="ulong"/></param>
+	private void OnCommunicationStatusVariableValueChanged(IUAVariable variable, UAValue newValue, UAValue oldValue, uint[] indexes, ulong senderId)
+	{
+		Log.Info("Communication status changed: " + newValue.Value.ToString());
+	}
+}
