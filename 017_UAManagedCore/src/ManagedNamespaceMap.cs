@@ -17,5 +17,26 @@ namespace UAManagedCore
         {         
          
         }
+
+        /// <summary>
+        /// Index 0 is the OPC UA namespace; the others follow in the order they are assigned.
+        /// </summary>
+        private readonly System.Collections.Generic.List<string> namespaceUris = new System.Collections.Generic.List<string> { "http://opcfoundation.org/UA/" };
+
+        public int GetNamespaceIndex(string namespaceUri)
+        {
+            lock (namespaceUris)
+                return namespaceUris.IndexOf(namespaceUri);
+        }
+
+        public int AssignNamespaceIndex(string namespaceUri)
+        {
+            lock (namespaceUris)
+            {
+                if (!namespaceUris.Contains(namespaceUri))
+                    namespaceUris.Add(namespaceUri);
+                return namespaceUris.IndexOf(namespaceUri);
+            }
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace UAManagedCore
             }
         }
 
-        public unsafe string GetMappedTypeFullName(StdLib.HandleCursor* typeNode)
+        public unsafe string GetMappedTypeFullName(IUANode typeNode)
         {
             TypeInfo typeInfo = GetMappedTypeInfo(typeNode);
             // When no mapping exists this returns an empty string, not null.
@@ -50,7 +50,7 @@ namespace UAManagedCore
         }
 
 
-        private unsafe UAObjectType CreateMappedObjectType(StdLib.EntryCursor* objectType)
+        internal unsafe UAObjectType CreateMappedObjectType(NodeId objectType)
         {
             TypeMapping mapping = FindObjectTypeMapping(objectType, false);
             // The true argument allows a non-public parameterless constructor, such as the
@@ -63,7 +63,7 @@ namespace UAManagedCore
             return customNodeFactory?.CreateObjectType(mapping);
         }
 
-        private unsafe UAVariableType CreateMappedVariableType(StdLib.StdBlock05* variableType)
+        internal unsafe UAVariableType CreateMappedVariableType(NodeId variableType)
         {
             TypeMapping mapping = FindVariableTypeMapping(variableType, false);
             if (mapping.IsConcreteType)

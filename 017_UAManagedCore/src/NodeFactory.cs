@@ -5,7 +5,7 @@ namespace UAManagedCore
 	/// <summary>
     /// Factory object used to create new instances.
     /// </summary>
-	public class NodeFactory : INodeFactory
+	public partial class NodeFactory : INodeFactory
     {
         private UACoreContext context;
         private unsafe Core.NodeFactory* coreNodeFactory;

@@ -5,7 +5,7 @@ namespace UAManagedCore
     /// <summary>
     /// Provides access to all sessions which are known by the core library.
     /// </summary>
-    public class Sessions : ISessions
+    public partial class Sessions : ISessions
     {
         UACoreContext context = null;
         unsafe Core.Sessions* coreSessions = null;

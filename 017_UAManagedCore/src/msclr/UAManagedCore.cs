@@ -92,12 +92,6 @@ namespace UAManagedCore
             }
         }
     }
-    public class UAObjectType : UANode, IUAObjectType
-    {
-        protected internal UAObjectType() { }
-        IUAObjectType superType;
-        IEventArguments eventArguments;
-    }
     public unsafe partial class CoreLoggerWrapper : Logging.ICoreLogger, IDisposable
     {
         private StdBlock93* sinkWrappers;
