@@ -32,7 +32,7 @@ namespace UAManagedCore
                 var method = invocation.Method;
                 // The members that the node class implements and the interface methods that have a
                 // body run as they are.
-                if (invocation.MethodInvocationTarget?.IsAbstract == false)
+                if (!method.IsAbstract || invocation.MethodInvocationTarget?.IsAbstract == false)
                 {
                     invocation.Proceed();
                     return;
