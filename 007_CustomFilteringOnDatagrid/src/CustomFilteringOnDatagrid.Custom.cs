@@ -1,7 +1,7 @@
 using System;
 using UAManagedCore;
-using UAManagedCore.Opc.Ua;
-using OpcUa = UAManagedCore.Opc.Ua;
+using UAManagedCore.OpcUa;
+using OpcUa = UAManagedCore.OpcUa;
 
 namespace CustomFilteringOnDatagrid
 {

@@ -8,6 +8,7 @@ namespace DalteLin
         public void Init(IContext context)
         {
             context.RegisterMethodHandler(CoreBase.ObjectTypes.CoreCommands, "ChangeUser", CoreBase.CoreCommands.ChangeUser);
+            context.RegisterMethodHandler(Datalogger.DataloggerModule.ObjectType, "Log", Datalogger.DataloggerModule.Log);
         }
     }
 }

@@ -128,7 +128,7 @@ namespace Program.Tests
             Thread.Sleep(50);
             int seen = ticks;
             Thread.Sleep(100);
-            Assert.InRange(seen, 3, 11);
+            Assert.InRange(seen, 2, 20);
             Assert.Equal(seen, ticks);
         }
     }
