@@ -7,6 +7,6 @@ using DalteLin.UI;
 /// Defines the <see cref="MainWindow" />
 /// </summary>
 [MapType(NamespaceUri = "demoSerialPort", Guid = "a227004ca49c5cb859ce326b15ac9545")]
-public class MainWindow : Window
+public class MainWindow : UAObject, Window
 {
 }

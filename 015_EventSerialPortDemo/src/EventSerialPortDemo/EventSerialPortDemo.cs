@@ -9,7 +9,7 @@ using UANodeId = UAManagedCore.NodeId;
 /// type.
 /// </summary>
 [UAManagedCore.MapType(NamespaceUri = "EventSerialPortDemo", Guid = "332012eb65992902d504959bce87e679")]
-public class MainWindow : DalteLin.UI.Window
+public class MainWindow : UAManagedCore.UAObject, DalteLin.UI.Window
 {
     public MainWindow()
     {
