@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Security;
 
@@ -21,7 +22,7 @@ namespace UAManagedCore
         /// <summary>
         /// Index 0 is the OPC UA namespace; the others follow in the order they are assigned.
         /// </summary>
-        private readonly System.Collections.Generic.List<string> namespaceUris = new System.Collections.Generic.List<string> { "http://opcfoundation.org/UA/" };
+        private readonly List<string> namespaceUris = new List<string> { "http://opcfoundation.org/UA/" };
 
         public int GetNamespaceIndex(string namespaceUri)
         {
