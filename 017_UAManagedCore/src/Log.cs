@@ -7,10 +7,12 @@ namespace UAManagedCore
     /// </summary>
     public static class Log
     {
-        public static void Info(string message) => LogManager.CoreLogger.Log(LogLevel.Info, "", 0, 0, message, "");
+        private static readonly ILogger logger = new ModuleLogger("");
 
-        public static void Warning(string message) => LogManager.CoreLogger.Log(LogLevel.Warning, "", 0, 0, message, "");
+        public static void Info(string message) => logger.Info(message);
 
-        public static void Error(string message) => LogManager.CoreLogger.Log(LogLevel.Error, "", 0, 0, message, "");
+        public static void Warning(string message) => logger.Warning(message);
+
+        public static void Error(string message) => logger.Error(message);
     }
 }

@@ -49,7 +49,7 @@ namespace UAManagedCore
                     var copy = (UAVariable)Instantiate(managedNodeFactory.CreateMappedVariable(type?.NodeId), declaration.BrowseName, type, null, declaration);
                     copy.Value = variable.Value;
                     return copy;
-                case UAMethod method:
+                case UAMethod _:
                     return (UANode)MakeMethod(declaration.BrowseName);
                 default:
                     return Instantiate(managedNodeFactory.CreateMappedObject(type?.NodeId), declaration.BrowseName, type, null, declaration);

@@ -144,7 +144,10 @@ namespace Host
         private object Get(string target)
         {
             if (!target.Contains('.'))
-                return Resolve(target) is IUAVariable variable ? variable.Value : Resolve(target);
+            {
+                var whole = Resolve(target);
+                return whole is IUAVariable variable ? variable.Value : whole;
+            }
             var (node, name) = Member(target);
             var property = Property(node, name);
             return property != null ? property.GetValue(node) : node.GetVariable(name).Value;
@@ -157,7 +160,10 @@ namespace Host
             if (property?.CanWrite == true)
                 property.SetValue(node, Parse(text, property.PropertyType));
             else
-                node.GetVariable(name).Value = new UAValue(Parse(text, node.GetVariable(name).Value?.Value?.GetType() ?? typeof(string)));
+            {
+                var variable = node.GetVariable(name);
+                variable.Value = new UAValue(Parse(text, variable.Value?.Value?.GetType() ?? typeof(string)));
+            }
         }
 
         private (IUANode, string) Member(string target)

@@ -42,19 +42,22 @@ namespace UAManagedCore.Logging
                 Console.WriteLine(string.IsNullOrEmpty(module) ? $"{level}: {message}" : $"{level}: [{module}] {message}");
             }
         }
+    }
 
-        private class ModuleLogger : ILogger
+    /// <summary>
+    /// Writes through the core logger under a module name; an empty one is left out.
+    /// </summary>
+    internal class ModuleLogger : ILogger
+    {
+        private readonly string module;
+
+        public ModuleLogger(string module)
         {
-            private readonly string module;
-
-            public ModuleLogger(string module)
-            {
-                this.module = module;
-            }
-
-            public void Info(string message) => CoreLogger.Log(LogLevel.Info, module, 0, 0, message, "");
-            public void Warning(string message) => CoreLogger.Log(LogLevel.Warning, module, 0, 0, message, "");
-            public void Error(string message) => CoreLogger.Log(LogLevel.Error, module, 0, 0, message, "");
+            this.module = module;
         }
+
+        public void Info(string message) => LogManager.CoreLogger.Log(LogLevel.Info, module, 0, 0, message, "");
+        public void Warning(string message) => LogManager.CoreLogger.Log(LogLevel.Warning, module, 0, 0, message, "");
+        public void Error(string message) => LogManager.CoreLogger.Log(LogLevel.Error, module, 0, 0, message, "");
     }
 }
