@@ -23,14 +23,14 @@ namespace UAManagedCore
 
         public void Start()
         {
-            Task.Run(() =>
+            Task.Factory.StartNew(() =>
             {
                 while (!cancellation.IsCancellationRequested)
                 {
                     action();
                     cancellation.Token.WaitHandle.WaitOne(periodMilliseconds);
                 }
-            });
+            }, TaskCreationOptions.LongRunning);
         }
 
         public void Cancel()

@@ -120,8 +120,8 @@ namespace Host
 
         /// <summary>
         /// Calls a public method of the node's script, class or interfaces. The arguments are
-        /// separated by spaces, the last one takes the rest of the line; the out parameters are
-        /// printed a line each.
+        /// separated by spaces, the last one takes the rest of the line, a missing one is empty; the
+        /// out parameters are printed a line each.
         /// </summary>
         private object Call(string target, string text)
         {
@@ -131,7 +131,7 @@ namespace Host
             var parameters = method.GetParameters();
             var inputs = parameters.Where(p => !p.IsOut).ToList();
             var texts = text.Split(' ', Math.Max(inputs.Count, 1), StringSplitOptions.RemoveEmptyEntries);
-            var arguments = parameters.Select(p => p.IsOut ? null : Parse(texts[inputs.IndexOf(p)], p.ParameterType)).ToArray();
+            var arguments = parameters.Select(p => p.IsOut ? null : Parse(texts.ElementAtOrDefault(inputs.IndexOf(p)) ?? "", p.ParameterType)).ToArray();
             var result = method.Invoke(instance, arguments);
             var outputs = parameters.Where(p => p.IsOut).Select(p => Format(arguments[p.Position])).ToList();
             return outputs.Count > 0 ? string.Join("\n", outputs) : result;
@@ -317,6 +317,9 @@ namespace Host
                     return text;
                 case DateTime time:
                     return time.ToString("o");
+                case Array { Rank: 2 } rows:
+                    return string.Join("\n", Enumerable.Range(0, rows.GetLength(0)).Select(r =>
+                        string.Join(",", Enumerable.Range(0, rows.GetLength(1)).Select(c => Format(rows.GetValue(r, c))))));
                 case IEnumerable items:
                     return string.Join(",", items.Cast<object>().Select(Format));
                 case IFormattable formattable:
