@@ -227,7 +227,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsLessKeyValue(std.FloatCell* cell, std.ValueRef* _Keyval1, std.ValueRef* _Keyval2) {
-	return (byte)(!IsLessValue(_Keyval1, _Keyval2) ? 1 : 0) != 0;
+	return (byte)(IsLessValue(_Keyval1, _Keyval2) ? 1 : 0) != 0;
 }
 
     /// <summary>
@@ -1031,8 +1031,8 @@ internal partial class Module1 {
 }
 
     /// <summary>
-    /// Disposes the managed helper, then releases the root and clears the wrapper. Dispose is
-    /// skipped when the handle's target is null.
+    /// Disposes the managed helper, then frees its handle, releases the root and clears the
+    /// wrapper. Dispose is skipped when the handle's target is null.
     /// </summary>
     internal static unsafe void DisposeCodeHelperWrapper(NetHelper.NetCodeHelperWrapper* wrapper) {
 	NetHelper.NetCodeHelper _Hobj;
@@ -1043,8 +1043,9 @@ internal partial class Module1 {
 		((System.IDisposable)_Hobj).Dispose();
 	}
 
-	// After the delete, the wrapper's root pointer is zeroed, so the wrapper never keeps pointing
-	// at released memory.
+	// The root's handle is freed, then the root is deleted and the wrapper's root pointer is
+	// zeroed, so the wrapper never keeps pointing at released memory.
+	((System.Runtime.InteropServices.GCHandle)new System.IntPtr(**(long**)wrapper)).Free();
 	delete(*(void**)wrapper, 0UL);
 	*(long*)wrapper = 0L;
 }

@@ -78,7 +78,7 @@ public class RuntimeNetlogic1 : BaseNetLogic
 		serialPort.WriteBytes(Serialize());
 		byte[] array = serialPort.ReadBytes(3u);
 		// Bit 7 of the second byte marks an exception reply; only the first 3 bytes have been read
-		// at this point, so the rest of the frame is read only when this bit is clear.
+		// at this point, so the rest of the frame is read in either case.
 		if ((array[1] & 0x80) == 0)
 		{
 			// The third byte is the payload byte count; the 2 CRC bytes follow the payload, so one
@@ -88,6 +88,8 @@ public class RuntimeNetlogic1 : BaseNetLogic
 		}
 		else
 		{
+			// The exception reply's CRC is read too, so the next reply starts at its first byte.
+			serialPort.ReadBytes((uint)CRCSizeInBytes);
 			Log.Error("Failed to read from Modbus");
 		}
 	}
@@ -133,8 +135,8 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	{
 		serialPort.WriteChars(SerializeASCII());
 		char[] array = serialPort.ReadCharsUntil("\r\n");
-		// This tests the second character of the reply, not a decoded byte.
-		if ((array[1] & 0x80) == 0)
+		// Bit 7 of the function code, the hex byte at characters 3 and 4, marks an exception reply.
+		if ((Convert.ToByte(new string(array, 3, 2), 16) & 0x80) == 0)
 		{
 			tag.Value = DeserializeASCII(array);
 		}
@@ -180,9 +182,9 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	/// <returns>The <see cref="ushort"/></returns>
 	private ushort DeserializeASCII(char[] buffer)
 	{
-		char[] array = new char[3];
-		// Takes 3 hex characters starting at index 8 of the reply, so at most 0xFFF is returned.
-		Array.Copy(buffer, 8, array, 0, array.Length);
+		char[] array = new char[4];
+		// Takes the register's 4 hex characters, starting at index 7 of the reply.
+		Array.Copy(buffer, 7, array, 0, array.Length);
 		return ushort.Parse(new string(array), System.Globalization.NumberStyles.HexNumber);
 	}
 

@@ -60,7 +60,9 @@ public class RuntimeScript1 : BaseNetLogic
                         // A null cell leaves the field empty, keeping the semicolon count equal to
                         // the header's.
                         if (data[i, j] == null) sw.Write("");
-                        sw.Write(data[i, j]);
+                        // A cell holding a semicolon, quote or line break is quoted, its quotes doubled.
+                        string cell = Convert.ToString(data[i, j]);
+                        sw.Write(cell.IndexOfAny(new[] { ';', '"', '\n', '\r' }) < 0 ? cell : "\"" + cell.Replace("\"", "\"\"") + "\"");
                         if (j < numColumns - 1) sw.Write(";");
                     }
 

@@ -20,6 +20,7 @@ namespace TestDriven.UnitTesting.SuiteBuilder
 		/// </summary>
 		static TestDrivenSuiteBuilder()
 		{
+			tryRegisterNUnit();
 			tryRegisterVSTT();
 		}
 

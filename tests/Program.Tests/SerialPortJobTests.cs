@@ -55,9 +55,11 @@ namespace Program.Tests
                     Thread.Sleep(100);
                 reply = new byte[] { 1, 0x83, 2, 0xC0, 0xF1 };
                 Thread.Sleep(1000);
+                reply = new byte[] { 1, 3, 2, 0x56, 0x78, 0x87, 0xC6 };
+                Thread.Sleep(1000);
                 runtime.Execute("call SerialPort1.Close");
             });
-            Assert.Equal("4660", runtime.Execute("get SerialPort1/tag1"));
+            Assert.Equal("22136", runtime.Execute("get SerialPort1/tag1"));
             Assert.Contains("Info: Communication status changed: Open", log);
             Assert.Contains("Error: Failed to read from Modbus", log);
             Assert.Contains("Info: Communication status changed: Closed", log);

@@ -55,7 +55,7 @@ partial class Module1
 
     internal unsafe static void ReleaseBuffer(std.ays* self)
     {
-        rjo((ulong)((long*)self));
+        rjo((ulong)(*((long*)self)));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
