@@ -48,10 +48,11 @@ namespace Program.Tests
                     device.Write(reply);
                 }
             });
+            string first = null;
             string log = Logged(() =>
             {
                 runtime.Start();
-                for (int i = 0; i < 50 && runtime.Execute("get SerialPort1/tag1") != "4660"; i++)
+                for (int i = 0; i < 50 && (first = runtime.Execute("get SerialPort1/tag1")) != "4660"; i++)
                     Thread.Sleep(100);
                 reply = new byte[] { 1, 0x83, 2, 0xC0, 0xF1 };
                 Thread.Sleep(1000);
@@ -59,6 +60,7 @@ namespace Program.Tests
                 Thread.Sleep(1000);
                 runtime.Execute("call SerialPort1.Close");
             });
+            Assert.Equal("4660", first);
             Assert.Equal("22136", runtime.Execute("get SerialPort1/tag1"));
             Assert.Contains("Info: Communication status changed: Open", log);
             Assert.Contains("Error: Failed to read from Modbus", log);
