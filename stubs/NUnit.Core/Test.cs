@@ -1,4 +1,4 @@
-// Stand-in for the NUnit 2.2 core: only what the suite builder in 013 calls.
+// Stand-in for the NUnit 2.2 core: only what the TestDriven suite builder calls.
 using System;
 using System.Collections;
 

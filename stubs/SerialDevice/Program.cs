@@ -1,5 +1,5 @@
-// Stand-in for the serial device of the serial-port parts (002, 015), run on the far end of a pty
-// pair made with socat, until it is ended:
+// Stand-in for the serial device of demoSerialPort and EventSerialPortDemo, run on the far end of
+// a pty pair made with socat, until it is ended:
 //   SerialDevice <pty> modbus <register in hex>|exception: answers each Modbus RTU request of 8
 //     bytes (read holding registers) with that one register, or with an exception reply, and
 //     the CRC;

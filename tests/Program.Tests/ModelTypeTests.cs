@@ -13,15 +13,15 @@ namespace Program.Tests
     public class ModelTypeTests
     {
         [Theory]
-        [InlineData("003_PanelLoaderLogin", "MainWindow", "PanelLoaderLogin.MainWindow", "CaricatoreDiPannello1", "CaricatoreDiPannello1")]
-        [InlineData("003_PanelLoaderLogin", "MainWindow/CaricatoreDiPannello1/LoginForm1", "PanelLoaderLogin.LoginForm1", "Users", "Users")]
-        [InlineData("004_Project", "MainWindow/Motor1", "Project.Motor", "Speed", "120")]
-        [InlineData("006_FilterOnGridWithObjectBasedModel", "Motor1", "Motor", "Speed", "1500")]
-        [InlineData("007_CustomFilteringOnDatagrid", "Motor2", "Motor", "Acceleration", "35")]
-        [InlineData("011_ReportProject", "Motor1", "Motor", "Torque", "40")]
-        [InlineData("014_SampleProject", "Motor2", "Motor", "ManufactureDate", "2021-11-02T00:00:00.0000000Z")]
-        [InlineData("008_ConfirmationDialogTutorial", "Page1/ConfirmationDialogContext1", "ConfirmationDialogContext", "Message", "Save the changes?")]
-        [InlineData("010_part", "MainWindow", "MainWindow", "Lista1", "Lista1")]
+        [InlineData("PanelLoaderLogin", "MainWindow", "PanelLoaderLogin.MainWindow", "CaricatoreDiPannello1", "CaricatoreDiPannello1")]
+        [InlineData("PanelLoaderLogin", "MainWindow/CaricatoreDiPannello1/LoginForm1", "PanelLoaderLogin.LoginForm1", "Users", "Users")]
+        [InlineData("Project", "MainWindow/Motor1", "Project.Motor", "Speed", "120")]
+        [InlineData("FilterOnGridWithObjectBasedModel", "Motor1", "Motor", "Speed", "1500")]
+        [InlineData("CustomFilteringOnDatagrid", "Motor2", "Motor", "Acceleration", "35")]
+        [InlineData("ReportProject", "Motor1", "Motor", "Torque", "40")]
+        [InlineData("SampleProject", "Motor2", "Motor", "ManufactureDate", "2021-11-02T00:00:00.0000000Z")]
+        [InlineData("ConfirmationDialogTutorial", "Page1/ConfirmationDialogContext1", "ConfirmationDialogContext", "Message", "Save the changes?")]
+        [InlineData("listbox_filter", "MainWindow", "MainWindow", "Lista1", "Lista1")]
         public void MappedNodeComesOutAsItsInterface(string part, string path, string mappedType, string property, string expected)
         {
             var runtime = Load(part);
@@ -34,14 +34,14 @@ namespace Program.Tests
         }
 
         [Theory]
-        [InlineData("004_Project", "MainWindow", "Project.ObjectTypes", "MainWindow")]
-        [InlineData("006_FilterOnGridWithObjectBasedModel", "Motor1", "FilterOnGridWithObjectBasedModel.ObjectTypes", "Motor")]
-        [InlineData("007_CustomFilteringOnDatagrid", "Motor1", "CustomFilteringOnDatagrid.ObjectTypes", "Motor")]
-        [InlineData("011_ReportProject", "Motor2", "ReportProject.ObjectTypes", "Motor")]
-        [InlineData("014_SampleProject", "Motor1", "SampleProject.ObjectTypes", "Motor")]
-        [InlineData("008_ConfirmationDialogTutorial", "Page1/ConfirmationDialogContext1", "ConfirmationDialogTutorial.ObjectTypes", "ConfirmationDialogContext")]
-        [InlineData("012_HelloWorldProject", "MainWindow", "HelloWorldProject.ObjectTypes", "MainWindow")]
-        [InlineData("016_testChangeLocale", "MainWindow", "testChangeLocale.ObjectTypes", "MainWindow")]
+        [InlineData("Project", "MainWindow", "Project.ObjectTypes", "MainWindow")]
+        [InlineData("FilterOnGridWithObjectBasedModel", "Motor1", "FilterOnGridWithObjectBasedModel.ObjectTypes", "Motor")]
+        [InlineData("CustomFilteringOnDatagrid", "Motor1", "CustomFilteringOnDatagrid.ObjectTypes", "Motor")]
+        [InlineData("ReportProject", "Motor2", "ReportProject.ObjectTypes", "Motor")]
+        [InlineData("SampleProject", "Motor1", "SampleProject.ObjectTypes", "Motor")]
+        [InlineData("ConfirmationDialogTutorial", "Page1/ConfirmationDialogContext1", "ConfirmationDialogTutorial.ObjectTypes", "ConfirmationDialogContext")]
+        [InlineData("HelloWorldProject", "MainWindow", "HelloWorldProject.ObjectTypes", "MainWindow")]
+        [InlineData("testChangeLocale", "MainWindow", "testChangeLocale.ObjectTypes", "MainWindow")]
         public void ObjectTypesIdIsTheIdTheNodeWasMadeWith(string part, string path, string objectTypes, string field)
         {
             var runtime = Load(part);

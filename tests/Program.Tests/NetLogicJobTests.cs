@@ -19,7 +19,7 @@ namespace Program.Tests
         [Fact]
         public void LoginChecksTheUserThenSwitchesThePanelLoader()
         {
-            var runtime = Load("003_PanelLoaderLogin");
+            var runtime = Load("PanelLoaderLogin");
             runtime.Execute($"call {LoginLogic}.Login admin wrong");
             Assert.Equal("Incorrect login", runtime.Execute($"get {LoginLogic}/Message"));
             Assert.Equal("LoginForm1", runtime.Execute("get MainWindow/CaricatoreDiPannello1.Children"));
@@ -31,7 +31,7 @@ namespace Program.Tests
         [Fact]
         public void LoginWithAnEmptyPanelLogsAnErrorAndKeepsTheForm()
         {
-            var runtime = Load("003_PanelLoaderLogin");
+            var runtime = Load("PanelLoaderLogin");
             runtime.Execute($"set {LoginLogic}.Panel");
             Assert.Contains("Error: Panel variable is empty", Logged(() => runtime.Execute($"call {LoginLogic}.Login operator 1234")));
             Assert.Equal("LoginForm1", runtime.Execute("get MainWindow/CaricatoreDiPannello1.Children"));
@@ -40,7 +40,7 @@ namespace Program.Tests
         [Fact]
         public void InsertedRowsAreExportedToCsvInTheApplicationDirectory()
         {
-            var runtime = Load("004_Project");
+            var runtime = Load("Project");
             string directory = Directory.CreateTempSubdirectory().FullName;
             runtime.Execute($"set Project.ApplicationDirectory {directory}");
             runtime.Execute("call Project/DataStores/SQLiteStore1/SQLiteStore1Logic1.InsertRandomValues");
@@ -56,7 +56,7 @@ namespace Program.Tests
         [Fact]
         public void RunQueryInserts150RowsOrLogsAMissingStore()
         {
-            var runtime = Load("010_part");
+            var runtime = Load("listbox_filter");
             runtime.Execute("call MainWindow/RuntimeScript1.RunQuery");
             Assert.Equal("Rows\n150", runtime.Execute("call Project/DataStores/EmbeddedDatabase1.Query SELECT COUNT(*) AS Rows FROM Table1"));
             runtime.Resolve("Project/DataStores/EmbeddedDatabase1").Delete();
@@ -66,7 +66,7 @@ namespace Program.Tests
         [Fact]
         public void SetLabelTextWritesHelloWorld()
         {
-            var runtime = Load("012_HelloWorldProject");
+            var runtime = Load("HelloWorldProject");
             runtime.Execute("call MainWindow/RuntimeScript1.SetLabelTextToHelloWord MainWindow/Label1");
             Assert.Equal("Hello World!", runtime.Execute("get MainWindow/Label1.Text"));
         }
@@ -74,7 +74,7 @@ namespace Program.Tests
         [Fact]
         public void LocaleChangerReplacesTheSessionsAndTheUsersLocales()
         {
-            var runtime = Load("016_testChangeLocale");
+            var runtime = Load("testChangeLocale");
             runtime.Execute("call MainWindow/LocaleChanger.ChangeSessionLocaleId it-IT");
             runtime.Execute("call MainWindow/LocaleChanger.ChangeCurrentUserLocaleId de-DE");
             Assert.Equal("it-IT", runtime.Execute("get Session/LocaleIds"));
@@ -84,7 +84,7 @@ namespace Program.Tests
         [Fact]
         public void ConfirmationDialogLogicLogsAndItsContextIsBound()
         {
-            var runtime = Load("008_ConfirmationDialogTutorial");
+            var runtime = Load("ConfirmationDialogTutorial");
             Assert.Equal("Info: Saved!", Logged(() => runtime.Execute("call Page1/Page1Logic1.SaveLogic")).Trim());
             Assert.Equal("Info: Cancel!", Logged(() => runtime.Execute("call Page1/Page1Logic1.CancelLogic")).Trim());
             Assert.IsAssignableFrom<DalteLin.CoreBase.MethodInvocation>(((ConfirmationDialogContext)runtime.Resolve("Page1/ConfirmationDialogContext1")).OnConfirm);
@@ -101,7 +101,7 @@ namespace Program.Tests
             Environment.SetEnvironmentVariable("SHUTDOWN_RECORD", record);
             try
             {
-                Assert.Null(Load("018_part").Execute("call RuntimeScript.SystemShutDown"));
+                Assert.Null(Load("SystemShutDown").Execute("call RuntimeScript.SystemShutDown"));
                 for (int i = 0; i < 100 && new FileInfo(record).Length == 0; i++)
                     Thread.Sleep(50);
                 Assert.Equal("/s /t 0", File.ReadAllText(record).Trim());

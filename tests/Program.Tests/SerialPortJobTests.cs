@@ -35,7 +35,7 @@ namespace Program.Tests
         [Fact]
         public void ModbusPollPutsTheRegisterIntoTag1AndLogsExceptionRepliesAndStatusChanges()
         {
-            var runtime = Load("002_demoSerialPort");
+            var runtime = Load("demoSerialPort");
             runtime.Execute($"set SerialPort1.PortName {directory}/port");
             byte[] reply = { 1, 3, 2, 0x12, 0x34, 0xB5, 0x33 };
             Task.Run(() =>
@@ -70,7 +70,7 @@ namespace Program.Tests
         [Fact]
         public void ReaderLogsEachByteOnClickStartsANewReaderAndStopEndsIt()
         {
-            var runtime = Load("015_EventSerialPortDemo");
+            var runtime = Load("EventSerialPortDemo");
             runtime.Execute($"set SerialPort1.PortName {directory}/port");
             string log = Logged(() =>
             {
@@ -89,7 +89,7 @@ namespace Program.Tests
         [Fact]
         public void ReadBytesWaitsForTheWholeCountWithinTheTimeout()
         {
-            var port = (DalteLin.SerialPort.SerialPort)Load("015_EventSerialPortDemo").Resolve("SerialPort1");
+            var port = (DalteLin.SerialPort.SerialPort)Load("EventSerialPortDemo").Resolve("SerialPort1");
             port.GetVariable("PortName").Value = $"{directory}/port";
             port.Timeout = TimeSpan.FromMilliseconds(500);
             Task.Run(() => { Send(1, 2); Send(3); });

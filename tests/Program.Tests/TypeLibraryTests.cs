@@ -6,7 +6,7 @@ using static Program.Tests.HostedPart;
 namespace Program.Tests
 {
     /// <summary>
-    /// The type libraries of the TwinCat driver (005) and the Datalogger (009): settings through
+    /// The type libraries of the TwinCat driver and the Datalogger: settings through
     /// the classes, optional ones made on demand, the collections, and Log.
     /// </summary>
     public class TypeLibraryTests
@@ -25,7 +25,7 @@ namespace Program.Tests
         [Fact]
         public void StationSettingsAreReadAndWrittenThroughTheClass()
         {
-            var runtime = Load("005_DalteLinTwinCat");
+            var runtime = Load("DalteLin.TwinCat");
             string[] settings = { "AmsNetId", "AmsPort", "Timeout", "MaximumJobSizeInBytes", "MaxAggregateRequest" };
             Assert.Equal("192.168.1.10.1.1;851;10000;1024;500", Get(runtime, Station + ".", settings));
             foreach (var setting in settings)
@@ -36,7 +36,7 @@ namespace Program.Tests
         [Fact]
         public void OptionalSettingsReadTheTypesValueUntilMadeOnDemand()
         {
-            var runtime = Load("005_DalteLinTwinCat");
+            var runtime = Load("DalteLin.TwinCat");
             Assert.Equal(";I;X;0;0;;0", Get(runtime, Tag, ".SymbolName", ".MemoryArea", ".DataFormat", ".NumByte", ".BitOffset", ".StartArrayIndex", ".MaximumLength"));
             Assert.Equal("", runtime.Execute($"get {Tag}.Children"));
             runtime.Execute($"set {Tag}.MemoryArea M");
@@ -52,7 +52,7 @@ namespace Program.Tests
         [Fact]
         public void CollectionsListTheStationsTagsAndInstances()
         {
-            var runtime = Load("005_DalteLinTwinCat");
+            var runtime = Load("DalteLin.TwinCat");
             Assert.Equal("Station1;Tag1,Tag2", Get(runtime, "Driver1", ".Stations", "/Station1.Tags"));
             Assert.Equal("Driver1;Station1;Tag1,Tag2", Get(runtime, "", "Driver.Instances", "Station.Instances", "Tag.Instances"));
         }
@@ -60,7 +60,7 @@ namespace Program.Tests
         [Fact]
         public void DataloggerSettingsAreReadAndWrittenThroughTheClass()
         {
-            var runtime = Load("009_DalteLinDatalogger");
+            var runtime = Load("DalteLin.Datalogger");
             Assert.Equal("True;1000;Store1", Get(runtime, "Datalogger1", ".PeriodicSampling", ".SamplingPeriod", ".Store"));
             runtime.Execute("set Datalogger1.PeriodicSampling false");
             runtime.Execute("set Datalogger1.SamplingPeriod 250");
@@ -72,7 +72,7 @@ namespace Program.Tests
         [Fact]
         public void SettingTableNameToNullRemovesTheChildAndANameMakesItAgain()
         {
-            var runtime = Load("009_DalteLinDatalogger");
+            var runtime = Load("DalteLin.Datalogger");
             runtime.Execute("set Datalogger1.TableName null");
             Assert.Equal("null;null", Get(runtime, "Datalogger1", ".TableName", ".TableNameVariable"));
             runtime.Execute("set Datalogger1.TableName Table2");
@@ -82,7 +82,7 @@ namespace Program.Tests
         [Fact]
         public void VariablesToLogListsTheVariablesWithTheirStatus()
         {
-            var runtime = Load("009_DalteLinDatalogger");
+            var runtime = Load("DalteLin.Datalogger");
             Assert.Equal("Temperature,Pressure", runtime.Execute("get Datalogger1.VariablesToLog"));
             Assert.Equal("null;0001-01-01T00:00:00.0000000Z;Success", Get(runtime, "Datalogger1/Pressure", ".LastValue", ".Timestamp", ".LastOperationCode"));
         }
@@ -90,7 +90,7 @@ namespace Program.Tests
         [Fact]
         public void LogAddsOneRowOfTheVariablesToTheStoreTable()
         {
-            var runtime = Load("009_DalteLinDatalogger");
+            var runtime = Load("DalteLin.Datalogger");
             var before = DateTime.UtcNow;
             runtime.Execute("set Datalogger1.Temperature 22.5");
             runtime.Execute("call Datalogger1.Log");
