@@ -7,7 +7,7 @@ namespace UAManagedCore
     /// </summary>
     public partial class NativeResetHandle
     {
-        private unsafe StdLib.StdBlock12* unmanagedPtr;
+        private unsafe StdLib.ResetHandlePtr* unmanagedPtr;
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

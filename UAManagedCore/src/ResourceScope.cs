@@ -42,7 +42,7 @@ namespace UAManagedCore
 
             if (scopePtr != null)
             {
-                global::Module1.kka(scopePtr, 1u);
+                global::Module1.DestroyNativeScope(scopePtr, 1u);
             }
             // Cleared after the native call so a later Dispose or the finalizer finds null and
             // skips the release.

@@ -13,7 +13,7 @@ namespace UAManagedCore
         internal unsafe SecurityHelpers(UACoreContext context)
         {
             // Both fields come from the one context passed in; a null context throws here.
-            coreSecurityHelpers = global::Module1.mjm(context.GetCoreContext());
+            coreSecurityHelpers = global::Module1.GetSecurityHelpers(context.GetCoreContext());
             managedNodeStore = context.GetManagedNodeStore();
         }
     }

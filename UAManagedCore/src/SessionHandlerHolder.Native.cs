@@ -4,7 +4,7 @@ namespace UAManagedCore
 {
     public partial class SessionHandlerHolder
     {
-        internal unsafe SessionHandlerHolder(StdBlock06* coreSessionHandler)
+        internal unsafe SessionHandlerHolder(SessionHandlerPtr* coreSessionHandler)
         {
             unmanagedPtr = coreSessionHandler;
         }

@@ -9,13 +9,13 @@ namespace UAManagedCore
     /// </summary>
     public partial class SessionHandlerHolder
     {
-        private unsafe StdBlock06* unmanagedPtr;
+        private unsafe SessionHandlerPtr* unmanagedPtr;
 
         public unsafe void Reset()
         {
             // The held pointer is passed as is and not cleared, so Reset can be called more than
             // once.
-            global::Module1.kkz(unmanagedPtr);
+            global::Module1.ResetSessionHandler(unmanagedPtr);
         }
 
         [HandleProcessCorruptedStateExceptions]

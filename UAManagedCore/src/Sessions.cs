@@ -13,10 +13,10 @@ namespace UAManagedCore
         unsafe internal Sessions(UACoreContext context)
         {
             this.context = context;
-            coreSessions = global::Module1.mka(context.GetCoreContext());
+            coreSessions = global::Module1.GetSessions(context.GetCoreContext());
         }
 
-        private unsafe SessionHandler CreateSessionHandlerWrapper(StdBlock06* coreSessionHandler)
+        private unsafe SessionHandler CreateSessionHandlerWrapper(SessionHandlerPtr* coreSessionHandler)
         {
             // Zero in the first 8 bytes of the native block means no session, so callers get null
             // instead of a wrapper.

@@ -9,13 +9,13 @@ namespace UAManagedCore
     /// </summary>
     public partial class TransactionRegistrationHolder
     {
-        private unsafe StdBlock08* unmanagedPtr;
+        private unsafe TransactionRegistrationHandlerPtr* unmanagedPtr;
 
         public unsafe void Reset()
         {
             // The held pointer is passed as is and not cleared, so Reset can be called more than
             // once.
-            global::Module1.kou(unmanagedPtr);
+            global::Module1.ResetTransactionRegistrationHandler(unmanagedPtr);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -12,8 +12,8 @@ namespace UAManagedCore
     public partial class TransactionalRecipesCopyTaskWrapper : ExternalVariableSynchronizer.ITransactionalRecipeCopyTask
     {
         private bool disposed;
-        private unsafe StdLib.StdBlock10* observerPtr;
-        private unsafe StdLib.StdBlock14* unmanagedPtr;
+        private unsafe StdLib.RecipesCopyTaskObserverPtr* observerPtr;
+        private unsafe StdLib.RecipesCopyTaskPtr* unmanagedPtr;
 
         /// <summary>
         /// The disposed flag makes repeated managed disposal destroy the native recipes copy object

@@ -12,8 +12,8 @@ namespace UAManagedCore
     public partial class TransactionalSetTaskWrapper : ExternalVariableSynchronizer.ITransactionalSetTask
     {
         private bool disposed;
-        private unsafe StdLib.StdBlock11* observerPtr;
-        private unsafe StdLib.StdBlock15* unmanagedPtr;
+        private unsafe StdLib.SetTaskObserverPtr* observerPtr;
+        private unsafe StdLib.SetTaskPtr* unmanagedPtr;
 
         /// <summary>
         /// The disposed flag makes repeated managed disposal destroy the native transaction object

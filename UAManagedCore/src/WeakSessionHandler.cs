@@ -15,7 +15,7 @@ namespace UAManagedCore
         /// </summary>
         private readonly WeakSessionHolder weakSessionHandler;
 
-        public unsafe WeakSessionHandler(UACoreContext context, StdLib.StdBlock06* coreSessionHandler)
+        public unsafe WeakSessionHandler(UACoreContext context, StdLib.SessionHandlerPtr* coreSessionHandler)
         {
             this.context = context;
             weakSessionHandler = new WeakSessionHolder(coreSessionHandler);

@@ -9,7 +9,7 @@ namespace UAManagedCore
     /// </summary>
     public partial class WeakSessionHolder
     {
-        private unsafe StdBlock96* unmanagedPtr;
+        private unsafe WeakSessionHandlerPtr* unmanagedPtr;
 
         private unsafe void ReleaseUnmanagedPtr()
         {
@@ -18,7 +18,7 @@ namespace UAManagedCore
             {
                 // The native call runs before the block is freed, and both are skipped for a null
                 // pointer. Clearing the field afterwards makes repeat calls do nothing.
-                global::Module1.klh((NativeSessionHandle*)pointer);
+                global::Module1.ReleaseWeakSessionHandler((NativeSessionHandle*)pointer);
                 global::Module1.delete(pointer, 16ul);
             }
             unmanagedPtr = null;

@@ -17,14 +17,14 @@ namespace Core
 
 namespace StdLib
 {
-    internal struct StdBlock06 { }
+    internal struct SessionHandlerPtr { }
 }
 
 internal static unsafe class Module1
 {
     internal static Core.UACoreContext* CreateCoreContext() => (Core.UACoreContext*)NativeMemory.AllocZeroed(1);
 
-    internal static Core.Sessions* mka(Core.UACoreContext* context) => null;
+    internal static Core.Sessions* GetSessions(Core.UACoreContext* context) => null;
 
-    internal static void kkz(StdLib.StdBlock06* sessionHandler) { }
+    internal static void ResetSessionHandler(StdLib.SessionHandlerPtr* sessionHandler) { }
 }

@@ -15,7 +15,7 @@ namespace Core
 
         public static unsafe void Destroy(TransactionRegistrationHandler* handler)
         {
-            global::Module1.mkh(handler);
+            global::Module1.DestroyTransactionRegistrationHandler(handler);
         }
     }
 }

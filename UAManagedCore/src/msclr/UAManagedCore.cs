@@ -55,7 +55,7 @@ namespace UAManagedCore
 {
     public unsafe class NativeObjectHolder
     {
-        private StdBlock95* unmanagedPtr;
+        private WeakObjectPtr* unmanagedPtr;
         /// <summary>
         /// The pointer is set to null after release, so a second call finds nothing and does not
         /// free the block again.
@@ -65,7 +65,7 @@ namespace UAManagedCore
             var localRef = unmanagedPtr;
             if (localRef != null)
             {
-                global::Module1.hup((Li*)localRef);
+                global::Module1.ReleaseWeakObject((WeakPtrBase*)localRef);
                 // The size passed to delete is fixed at 16 bytes and must match the native
                 // allocation of this block.
                 global::Module1.delete((void*)localRef, 16UL);
@@ -94,15 +94,16 @@ namespace UAManagedCore
     }
     public unsafe partial class CoreLoggerWrapper : Logging.ICoreLogger, IDisposable
     {
-        private StdBlock93* sinkWrappers;
+        private LogSinkWrappers* sinkWrappers;
         /// <summary>
-        /// The native teardown in nmr runs only on an explicit Dispose, not on the finalizer path.
+        /// The native teardown in ReleaseSinkWrappers runs only on an explicit Dispose, not on the
+        /// finalizer path.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
-                this.nmr();
+                this.ReleaseSinkWrappers();
             }
         }
 
@@ -132,13 +133,13 @@ namespace StdLib
             // read.
             if (destination != null)
             {
-                Module1.onm(destination, source);
+                Module1.CopyConstructAllocatorRange(destination, source);
             }
         }
         [SpecialName]
         public unsafe static void Destruct(AllocatorRange* range)
         {
-            Module1.ing(range);
+            Module1.DestructAllocatorRange(range);
         }
     }
 }
@@ -449,11 +450,11 @@ namespace UAManagedCore
 {
     public unsafe partial class RegistrationHandle
     {
-        private HasTaskSlot* unmanagedPtr;
+        private RegistrationPtr* unmanagedPtr;
 
         public unsafe void Reset()
         {
-            global::Module1.jii(unmanagedPtr);
+            global::Module1.ResetRegistration(unmanagedPtr);
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -461,7 +462,7 @@ namespace UAManagedCore
         {
             if (!disposing)
             {
-                this.nsj();
+                this.ReleaseUnmanagedPtr();
             }
         }
     }
@@ -471,11 +472,11 @@ namespace UAManagedCore
 {
     public unsafe partial class ObserverHandle
     {
-        private HasValueSlot* unmanagedPtr;
+        private ObserverPtr* unmanagedPtr;
 
         public unsafe void Reset()
         {
-            global::Module1.jie(unmanagedPtr);
+            global::Module1.ResetObserver(unmanagedPtr);
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -483,7 +484,7 @@ namespace UAManagedCore
         {
             if (!disposing)
             {
-                this.nsk();
+                this.ReleaseUnmanagedPtr();
             }
         }
     }
@@ -506,7 +507,7 @@ namespace UAManagedCore
                 // The registration handle is reset before the observer handle.
                 registrationHandler.Reset();
                 observer.Reset();
-                this.nsm();
+                this.ReleaseNativeRegistration();
             }
         }
 
@@ -525,8 +526,8 @@ namespace UAManagedCore
             else
             {
                 // On the finalizer path the handle objects are managed and may already be
-                // finalized, so only nsm runs here.
-                this.nsm();
+                // finalized, so only ReleaseNativeRegistration runs here.
+                this.ReleaseNativeRegistration();
             }
         }
         public void Dispose()
@@ -554,13 +555,13 @@ namespace Core
             // With a null destination no copy is made.
             if (destination != null)
             {
-                Module1.mhi(destination, source);
+                Module1.CopyConstructEventRegistrationHandler(destination, source);
             }
         }
         [SpecialName]
         unsafe public static void Destruct(EventRegistrationHandler* handler)
         {
-            Module1.mhj(handler);
+            Module1.DestructEventRegistrationHandler(handler);
         }
     }
 }
@@ -602,20 +603,21 @@ namespace UAManagedCore
     {
         bool disposed = false;
         /// <summary>
-        /// The two native pointers are released together by nsz.
+        /// The two native pointers are released together by
+        /// Core_Sync_TransactionGetWrapper_Dispose.
         /// </summary>
-        StdBlock09* observerPtr;
-        StdBlock13* unmanagedPtr;
+        GetTaskObserverPtr* observerPtr;
+        GetTaskPtr* unmanagedPtr;
 
         /// <summary>
-        /// The flag is set only after nsz returns. If nsz throws, the task stays undisposed and a
-        /// later Dispose tries the release again.
+        /// The flag is set only after Core_Sync_TransactionGetWrapper_Dispose returns. If it throws,
+        /// the task stays undisposed and a later Dispose tries the release again.
         /// </summary>
         void ReleaseTask()
         {
             if (!this.disposed)
             {
-                this.nsz();
+                this.Core_Sync_TransactionGetWrapper_Dispose();
                 this.disposed = true;
             }
         }
@@ -629,8 +631,9 @@ namespace UAManagedCore
             }
             else
             {
-                // On the finalizer path nsz runs without checking or setting the flag.
-                this.nsz();
+                // On the finalizer path Core_Sync_TransactionGetWrapper_Dispose runs without checking
+                // or setting the flag.
+                this.Core_Sync_TransactionGetWrapper_Dispose();
             }
         }
         public void Dispose()
