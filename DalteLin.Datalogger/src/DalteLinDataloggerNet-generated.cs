@@ -21,7 +21,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("PeriodicSampling");
+                return this.Refs.GetVariable("PeriodicSampling");
             }
         }
 
@@ -45,7 +45,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("SamplingPeriod");
+                return this.Refs.GetVariable("SamplingPeriod");
             }
         }
 
@@ -102,7 +102,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("TableName");
+                return this.Refs.GetVariable("TableName");
             }
         }
 
@@ -127,7 +127,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAMethod)this.Refs.GetMethod("Log");
+                return this.Refs.GetMethod("Log");
             }
         }
     }
@@ -154,7 +154,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("PeriodicSampling");
+                return this.Refs.GetVariable("PeriodicSampling");
             }
         }
 
@@ -174,7 +174,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("SamplingPeriod");
+                return this.Refs.GetVariable("SamplingPeriod");
             }
         }
 
@@ -221,7 +221,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("TableName");
+                return this.Refs.GetVariable("TableName");
             }
         }
 
@@ -242,7 +242,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAMethod)this.Refs.GetMethod("Log");
+                return this.Refs.GetMethod("Log");
             }
         }
     }
@@ -284,7 +284,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (object)this.Refs.GetVariable("LastValue").Value.Value;
+                return this.Refs.GetVariable("LastValue").Value.Value;
             }
         }
 
@@ -292,7 +292,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("LastValue");
+                return this.Refs.GetVariable("LastValue");
             }
         }
 
@@ -310,7 +310,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("Timestamp");
+                return this.Refs.GetVariable("Timestamp");
             }
         }
 
@@ -329,7 +329,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("LastOperationCode");
+                return this.Refs.GetVariable("LastOperationCode");
             }
         }
     }
@@ -344,7 +344,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (object)this.Refs.GetVariable("LastValue").Value.Value;
+                return this.Refs.GetVariable("LastValue").Value.Value;
             }
         }
 
@@ -352,7 +352,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("LastValue");
+                return this.Refs.GetVariable("LastValue");
             }
         }
 
@@ -368,7 +368,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("Timestamp");
+                return this.Refs.GetVariable("Timestamp");
             }
         }
 
@@ -384,7 +384,7 @@ namespace DalteLin.Datalogger
         {
             get
             {
-                return (global::UAManagedCore.IUAVariable)this.Refs.GetVariable("LastOperationCode");
+                return this.Refs.GetVariable("LastOperationCode");
             }
         }
 

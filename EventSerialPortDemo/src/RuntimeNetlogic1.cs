@@ -1,8 +1,5 @@
 using System;
 using UAManagedCore;
-using uint16_t = System.UInt16;
-using uint32_t = System.UInt32;
-using uint8_t = System.Byte;
 using OpcUa = UAManagedCore.OpcUa;
 using DalteLin.SerialPort;
 using EventSerialPortDemo;
@@ -15,7 +12,7 @@ public class RuntimeNetlogic1 : DalteLin.NetLogic.BaseNetLogic
 
     public override void Start()
     {
-        serialPort = (SerialPort)(object)base.Owner;
+        serialPort = (SerialPort)base.Owner;
         // A zero timeout is set before the reader starts, so every read uses it.
         serialPort.Timeout = TimeSpan.FromMilliseconds(0);
         task = new LongRunningTask(Run, this.Owner);

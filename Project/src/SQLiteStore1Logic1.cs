@@ -19,7 +19,7 @@ public class SQLiteStore1Logic1 : BaseNetLogic
         var currentProject = DalteLin.HMIProject.Project.Current;
 
         string[] columnNames = { "Column1", "Column2", "Column3", "Column4" };
-        object[,] data = new object[1000, 4];
+        object[,] data = new object[1000, columnNames.Length];
         Random rnd = new Random();
 
         for (ushort i = 0; i < 1000; i++) {

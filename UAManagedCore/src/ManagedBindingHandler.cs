@@ -142,7 +142,6 @@ namespace UAManagedCore
                         var att = ti.GetCustomAttribute<MapDataTypeAttribute>();
                         if (att != null)
                         {                         
-                            GetNodeIdFromAttribute(att, moduleDefaultNamespace);
                             var nodeId = GetNodeIdFromAttribute(att, moduleDefaultNamespace);
                             // A NodeId that is already mapped in this assembly makes Add throw.
                             assemblyCache.mappedDataTypes.Add(nodeId, ti);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UAManagedCore;
 using OpcUa = UAManagedCore.OpcUa;
 using DalteLin.NetLogic;
@@ -76,15 +75,15 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	private void ReadImpl()
 	{
 		serialPort.WriteBytes(Serialize());
-		byte[] array = serialPort.ReadBytes(3u);
+		byte[] reply = serialPort.ReadBytes(3u);
 		// Bit 7 of the second byte marks an exception reply; only the first 3 bytes have been read
 		// at this point, so the rest of the frame is read in either case.
-		if ((array[1] & 0x80) == 0)
+		if ((reply[1] & 0x80) == 0)
 		{
 			// The third byte is the payload byte count; the 2 CRC bytes follow the payload, so one
 			// register gives 2 + 2 = 4 more bytes.
-			array = serialPort.ReadBytes((uint)(array[2] + CRCSizeInBytes));
-			tag.Value = Deserialize(array);
+			reply = serialPort.ReadBytes((uint)(reply[2] + CRCSizeInBytes));
+			tag.Value = Deserialize(reply);
 		}
 		else
 		{
@@ -100,7 +99,7 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	/// <returns>The <see cref="byte[]"/></returns>
 	private byte[] Serialize()
 	{
-		List<byte> list = new List<byte>
+		return new byte[]
 		{
 			1,
 			3,
@@ -111,7 +110,6 @@ public class RuntimeNetlogic1 : BaseNetLogic
 			132,
 			10
 		};
-		return list.ToArray();
 	}
 
 	/// <summary>
@@ -123,9 +121,7 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	{
 		// The buffer starts at the payload, so the value is high byte first: bytes 0x12, 0x34 give
 		// 0x1234. Trailing CRC bytes are ignored.
-		ushort num = buffer[1];
-		ushort num2 = (ushort)(buffer[0] << 8);
-		return (ushort)(num | num2);
+		return (ushort)((buffer[0] << 8) | buffer[1]);
 	}
 
 	/// <summary>
@@ -134,11 +130,11 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	private void ReadASCIIImpl()
 	{
 		serialPort.WriteChars(SerializeASCII());
-		char[] array = serialPort.ReadCharsUntil("\r\n");
+		char[] reply = serialPort.ReadCharsUntil("\r\n");
 		// Bit 7 of the function code, the hex byte at characters 3 and 4, marks an exception reply.
-		if ((Convert.ToByte(new string(array, 3, 2), 16) & 0x80) == 0)
+		if ((Convert.ToByte(new string(reply, 3, 2), 16) & 0x80) == 0)
 		{
-			tag.Value = DeserializeASCII(array);
+			tag.Value = DeserializeASCII(reply);
 		}
 		else
 		{
@@ -152,7 +148,7 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	/// <returns>The <see cref="char[]"/></returns>
 	private char[] SerializeASCII()
 	{
-		List<char> list = new List<char>
+		return new char[]
 		{
 			':',
 			'0',
@@ -172,7 +168,6 @@ public class RuntimeNetlogic1 : BaseNetLogic
 			'\r',
 			'\n'
 		};
-		return list.ToArray();
 	}
 
 	/// <summary>
@@ -182,10 +177,10 @@ public class RuntimeNetlogic1 : BaseNetLogic
 	/// <returns>The <see cref="ushort"/></returns>
 	private ushort DeserializeASCII(char[] buffer)
 	{
-		char[] array = new char[4];
+		char[] register = new char[4];
 		// Takes the register's 4 hex characters, starting at index 7 of the reply.
-		Array.Copy(buffer, 7, array, 0, array.Length);
-		return ushort.Parse(new string(array), System.Globalization.NumberStyles.HexNumber);
+		Array.Copy(buffer, 7, register, 0, register.Length);
+		return ushort.Parse(new string(register), System.Globalization.NumberStyles.HexNumber);
 	}
 
 	/// <summary>

@@ -7,9 +7,6 @@ using UAManagedCore;
 public class RuntimeScript1 : BaseNetLogic {
     [ExportMethod]
     public void RunQuery() {
-        Guid myGuid = Guid.Empty;
-        Random random = new Random();
-
         CategoryFolder _Project = Project.Current.DataStores; //Your data source project
 
         string[] columnNames = new string[] { "Column1" };
@@ -18,7 +15,7 @@ public class RuntimeScript1 : BaseNetLogic {
         var _Table = _DB?.Tables.Get("Table1"); //Table
         // Second dimension must equal columnNames.Length, one value per named column; first
         // dimension is the row count, here 150.
-        object[,] insertObj = new object[150, 1]; //insertObj[nRow, nCol]
+        object[,] insertObj = new object[150, columnNames.Length]; //insertObj[nRow, nCol]
         for (int i = 0; i < 150; i++) {
             insertObj[i, 0] = Guid.NewGuid().ToString();
         }
