@@ -45,8 +45,8 @@ namespace Program.Tests
             Assert.Equal("MemoryArea,StartArrayIndex,BitOffset", runtime.Execute($"get {Tag}.Children"));
             Assert.Equal("M;2,5;0", Get(runtime, Tag, ".MemoryArea", ".StartArrayIndex", ".BitOffset"));
             Assert.StartsWith("Error", runtime.Execute($"get {Station}/IpAddress"));
-            runtime.Execute($"set {Station}.IpAddress 10.0.0.5");
-            Assert.Equal("10.0.0.5", runtime.Execute($"get {Station}/IpAddress"));
+            runtime.Execute($"set {Station}.IpAddress localhost");
+            Assert.Equal("localhost", runtime.Execute($"get {Station}/IpAddress"));
         }
 
         [Fact]
