@@ -7,7 +7,7 @@ namespace UAManagedCore
     /// </summary>
     public partial class NativeResetHandle
     {
-        private unsafe StdLib.ResetHandlePtr* unmanagedPtr;
+        private unsafe std.ResetHandlePtr* unmanagedPtr;
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

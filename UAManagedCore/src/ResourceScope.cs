@@ -1,4 +1,4 @@
-using StdLib;
+using std;
 using UAManagedCore.Logging;
 using System;
 using System.Runtime.InteropServices;

@@ -18,7 +18,7 @@ namespace UAManagedCore
         /// </summary>
         private bool disposed = false;
 
-        unsafe internal SessionHandler(UACoreContext context, StdLib.SessionHandlerPtr* coreSessionHandler)
+        unsafe internal SessionHandler(UACoreContext context, std.SessionHandlerPtr* coreSessionHandler)
         {
             this.context = context;
             this.coreSessionHandlerHolder = new SessionHandlerHolder(coreSessionHandler);

@@ -1,4 +1,4 @@
-using StdLib;
+using std;
 
 namespace UAManagedCore
 {

@@ -1,4 +1,4 @@
-using StdLib;
+using std;
 using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;

@@ -12,8 +12,8 @@ namespace UAManagedCore
     public partial class TransactionalRecipesCopyTaskWrapper : ExternalVariableSynchronizer.ITransactionalRecipeCopyTask
     {
         private bool disposed;
-        private unsafe StdLib.RecipesCopyTaskObserverPtr* observerPtr;
-        private unsafe StdLib.RecipesCopyTaskPtr* unmanagedPtr;
+        private unsafe std.RecipesCopyTaskObserverPtr* observerPtr;
+        private unsafe std.RecipesCopyTaskPtr* unmanagedPtr;
 
         /// <summary>
         /// The disposed flag makes repeated managed disposal destroy the native recipes copy object

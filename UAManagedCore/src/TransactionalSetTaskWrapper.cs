@@ -12,8 +12,8 @@ namespace UAManagedCore
     public partial class TransactionalSetTaskWrapper : ExternalVariableSynchronizer.ITransactionalSetTask
     {
         private bool disposed;
-        private unsafe StdLib.SetTaskObserverPtr* observerPtr;
-        private unsafe StdLib.SetTaskPtr* unmanagedPtr;
+        private unsafe std.SetTaskObserverPtr* observerPtr;
+        private unsafe std.SetTaskPtr* unmanagedPtr;
 
         /// <summary>
         /// The disposed flag makes repeated managed disposal destroy the native transaction object

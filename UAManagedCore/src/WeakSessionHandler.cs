@@ -15,7 +15,7 @@ namespace UAManagedCore
         /// </summary>
         private readonly WeakSessionHolder weakSessionHandler;
 
-        public unsafe WeakSessionHandler(UACoreContext context, StdLib.SessionHandlerPtr* coreSessionHandler)
+        public unsafe WeakSessionHandler(UACoreContext context, std.SessionHandlerPtr* coreSessionHandler)
         {
             this.context = context;
             weakSessionHandler = new WeakSessionHolder(coreSessionHandler);

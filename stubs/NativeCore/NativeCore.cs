@@ -15,7 +15,7 @@ namespace Core
     internal struct Sessions { }
 }
 
-namespace StdLib
+namespace std
 {
     internal struct SessionHandlerPtr { }
 }
@@ -26,5 +26,5 @@ internal static unsafe class Module1
 
     internal static Core.Sessions* GetSessions(Core.UACoreContext* context) => null;
 
-    internal static void ResetSessionHandler(StdLib.SessionHandlerPtr* sessionHandler) { }
+    internal static void ResetSessionHandler(std.SessionHandlerPtr* sessionHandler) { }
 }

@@ -23,7 +23,7 @@ namespace UAManagedCore.Mediator
         /// </summary>
         /// <param name="resultCode"></param>
         /// <param name="exception"></param>
-        public unsafe void OnRecipesCopyOperationCompleted(TransactionalTaskResultCode resultCode, StdLib.exception_ptr* exception)
+        public unsafe void OnRecipesCopyOperationCompleted(TransactionalTaskResultCode resultCode, std.exception_ptr* exception)
         {
             // This stays null when the native side reports no exception.
             Exception ex = null;

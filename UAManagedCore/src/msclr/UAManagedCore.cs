@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using StdLib;
+using std;
 using Core;
 
 namespace msclr
@@ -115,7 +115,7 @@ namespace UAManagedCore
     }
 }
 
-namespace StdLib
+namespace std
 {
     /// <summary>
     /// This is an opaque 24-byte image of a native object. The single field only reserves the start
