@@ -9,16 +9,16 @@ using static Program.Tests.HostedPart;
 namespace Program.Tests
 {
     /// <summary>
-    /// The serial-port scripts' jobs on a pty pair made with socat, the test playing the device on
+    /// The serial-port scripts on a pty pair made with socat, the test playing the device on
     /// the far end.
     /// </summary>
-    public class SerialPortJobTests : IDisposable
+    public class SerialPortScriptTests : IDisposable
     {
         private readonly string directory = Directory.CreateTempSubdirectory().FullName;
         private readonly Process socat;
         private readonly FileStream device;
 
-        public SerialPortJobTests()
+        public SerialPortScriptTests()
         {
             socat = Process.Start("socat", $"pty,raw,echo=0,link={directory}/port pty,raw,echo=0,link={directory}/device");
             for (int i = 0; i < 100 && !(File.Exists($"{directory}/port") && File.Exists($"{directory}/device")); i++)

@@ -10,9 +10,9 @@ using static Program.Tests.HostedPart;
 namespace Program.Tests
 {
     /// <summary>
-    /// The NetLogic scripts' jobs, called as the Host calls them.
+    /// The NetLogic scripts' methods, called as the Host calls them.
     /// </summary>
-    public class NetLogicJobTests
+    public class NetLogicScriptTests
     {
         private const string LoginLogic = "MainWindow/CaricatoreDiPannello1/LoginForm1/LoginForm1Logic1";
 
