@@ -13,12 +13,12 @@ namespace UAManagedCore
         /// <summary>
         /// The only link to the native weak handle; IsExpired reads through it.
         /// </summary>
-        private readonly WeakSessionHolder weakSessionHandler;
+        private readonly WeakSessionHolder weakSessionHolder;
 
         public unsafe WeakSessionHandler(UACoreContext context, std.SessionHandlerPtr* coreSessionHandler)
         {
             this.context = context;
-            weakSessionHandler = new WeakSessionHolder(coreSessionHandler);
+            weakSessionHolder = new WeakSessionHolder(coreSessionHandler);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace UAManagedCore
         public bool IsExpired
         {
             [return: MarshalAs(UnmanagedType.U1)]
-            get { return weakSessionHandler.IsExpired; }
+            get { return weakSessionHolder.IsExpired; }
         }
 
         #region IDisposable implementation

@@ -492,7 +492,7 @@ namespace UAManagedCore
     {
         bool disposed = false;
 
-        readonly RegistrationHandle registrationHandler;
+        readonly RegistrationHandle registrationHandle;
         readonly ObserverHandle observer;
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace UAManagedCore
             {
                 this.disposed = true;
                 // The registration handle is reset before the observer handle.
-                registrationHandler.Reset();
+                registrationHandle.Reset();
                 observer.Reset();
                 this.ReleaseNativeRegistration();
             }
