@@ -839,10 +839,10 @@ internal partial class Module1 {
 }
 
     /// <summary>
-    /// Only ryo runs here. The memory of _Ptr is not released.
+    /// Only DestroyNodeId runs here. The memory of _Ptr is not released.
     /// </summary>
     internal static unsafe void DeallocateNodeId(std.TreeAllocator* allocator, Core.NodeId* _Ptr) {
-	ryo(_Ptr);
+	DestroyNodeId(_Ptr);
 }
 
     internal static unsafe std.TreeIterator* ReturnTreeIteratorArgAlt(std.TreeIterator* _Arg) {
@@ -965,7 +965,7 @@ internal partial class Module1 {
 }
 
     internal static unsafe void ReplaceNodeId(std.TreeAllocator* allocator, Core.NodeId* _Ptr, Core.NodeId* source) {
-	rym(_Ptr, source);
+	ConstructNodeId(_Ptr, source);
 }
 
     internal static unsafe std.TreeNode** ReturnTreeNodePointerRef(std.TreeNode** _Arg) {
@@ -973,10 +973,10 @@ internal partial class Module1 {
 }
 
     /// <summary>
-    /// ryo runs first. The 32-byte block is freed only when bit 0 of flags is set.
+    /// DestroyNodeId runs first. The 32-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteNodeId(Core.NodeId* nodeId, uint flags) {
-	ryo(nodeId);
+	DestroyNodeId(nodeId);
 
 	if ((flags & 1U) != 0U) {
 		delete(((void*)nodeId), 32UL);

@@ -4,7 +4,7 @@ partial class Module1
 {
     internal unsafe static void CopyRange(std.agm* self, std.jc* _First, std.jc* _Last, std.jc* _Dest, std.ej tag)
     {
-        rhn(_First, _Last, _Dest, (std.ahb*)self);
+        CopyJcRange(_First, _Last, _Dest, (std.ahb*)self);
     }
 
     internal unsafe static std.ahb* AsBaseView(std.ahd* self)
@@ -26,7 +26,7 @@ partial class Module1
     {
         // The generator is initialized through its base part. The same pointer is returned for
         // chaining.
-        kzz((NetHelper.BaseSourceFileGenerator*)generator, coreContext, projectName, solutionFolderPath);
+        ConstructBaseSourceFileGenerator((NetHelper.BaseSourceFileGenerator*)generator, coreContext, projectName, solutionFolderPath);
         return generator;
     }
 
@@ -37,7 +37,7 @@ partial class Module1
 
     internal unsafe static boost.filesystem.path* AppendPath(boost.filesystem.path* self, g.ck* source)
     {
-        return rio(self, source);
+        return AppendPathCore(self, source);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -55,7 +55,7 @@ partial class Module1
 
     internal unsafe static void ReleaseBuffer(std.ays* self)
     {
-        rjo((ulong)(*((long*)self)));
+        ReleaseBufferBlock((ulong)(*((long*)self)));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -67,7 +67,7 @@ partial class Module1
 
     internal unsafe static std.apb* InitializeNodeValue(std.aoh* self, std.apb* result, Core.NodeId* _Val)
     {
-        pcd(self, result, _Val);
+        InitializeNodeValueCore(self, result, _Val);
         return result;
     }
 
@@ -150,8 +150,8 @@ partial class Module1
     internal unsafe static bool NotContainsNode(NetHelper.bg.__l2.ayu* self, std.jc* typeNode)
     {
         // The store pointer here is the one SetStoreOwner wrote. The result is the negation of
-        // riy.
-        return !riy(*((NetHelper.UserDefinedTypeNodeStore**)self), typeNode);
+        // ContainsTypeNode.
+        return !ContainsTypeNode(*((NetHelper.UserDefinedTypeNodeStore**)self), typeNode);
     }
 
     internal unsafe static std.aoz* AllocatorPassThrough(std.aoz* _Arg)
@@ -213,7 +213,7 @@ partial class Module1
 
     internal unsafe static void DeallocateNode(std.aoz* allocator, Core.NodeId* _Ptr)
     {
-        ryo(_Ptr);
+        DestroyNodeId(_Ptr);
     }
 
     /// <summary>
@@ -224,7 +224,7 @@ partial class Module1
         ulong pointer = (ulong)(*((long*)self));
         if ((0ul != pointer))
         {
-            rjo(pointer);
+            ReleaseBufferBlock(pointer);
         }
     }
 
@@ -239,10 +239,10 @@ partial class Module1
         // that passes here can also be allocated.
         if (_Newcapacity > 576460752303423487ul)
         {
-            rlj();
+            ThrowNodeVectorTooLong();
         }
 
-        rlk(self, _Newcapacity);
+        ReserveCapacityCore(self, _Newcapacity);
     }
 
     internal unsafe static ulong MaxSize(std.ays* self)
@@ -264,22 +264,22 @@ partial class Module1
 
     internal unsafe static Core.NodeId* AllocateNodes(std.aoz* self, ulong _Count)
     {
-        // Above 576460752303423487 (2^59 - 1) kpv is called. Under that limit the multiplication
+        // Above 576460752303423487 (2^59 - 1) ThrowArrayLengthTooLarge is called. Under that limit the multiplication
         // below cannot wrap: 576460752303423487 * 32 = 18446744073709551584, just under 2^64.
         if (_Count > 576460752303423487ul)
         {
-            kpv();
+            ThrowArrayLengthTooLarge();
         }
 
         // Each element takes 32 bytes, so 3 elements ask for 96 bytes and 128 elements ask for
         // exactly 4096.
         ulong byteCount = (_Count * 32ul);
         void* memory;
-        // Requests of 4096 bytes or more go through kzp and smaller ones through new. Memory from
+        // Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through new. Memory from
         // each path must go back through the matching release path.
         if ((byteCount >= 4096ul))
         {
-            memory = kzp(byteCount);
+            memory = AllocateLargeBlock(byteCount);
         }
         else if ((0ul != byteCount))
         {
@@ -307,7 +307,7 @@ partial class Module1
 
     internal unsafe static Core.NodeId* CopyNodeRange(std.ays* self, std.aof _First, std.aof _Last, Core.NodeId* _Dest)
     {
-        return rlu(_First, _Last, _Dest, (std.aoz*)self);
+        return CopyNodeIdRange(_First, _Last, _Dest, (std.aoz*)self);
     }
 
     internal unsafe static void ClearPointerRange(std.jc** _First, std.jc** _Last)
@@ -332,7 +332,7 @@ partial class Module1
 
     internal unsafe static void ConstructNodeAt(std.aoz* allocator, Core.NodeId* _Ptr, Core.NodeId* value)
     {
-        rym(_Ptr, value);
+        ConstructNodeId(_Ptr, value);
     }
 
     /// <summary>
@@ -436,19 +436,19 @@ partial class Module1
 
     internal unsafe static void ReserveBufferCapacity(ValueHolder* self, ulong _Newcapacity)
     {
-        // This is the same 2^59 - 1 limit used for the node vector. lgn is called when a request
+        // This is the same 2^59 - 1 limit used for the node vector. ThrowValueVectorTooLong is called when a request
         // goes past it.
         if (_Newcapacity > 576460752303423487ul)
         {
-            lgn();
+            ThrowValueVectorTooLong();
         }
 
-        lei(self, _Newcapacity);
+        ReserveBufferCapacityCore(self, _Newcapacity);
     }
 
     internal unsafe static ValueRef* CopyValueRange(ValueHolder* self, ValueRef* _First, ValueRef* _Last, ValueRef* _Dest)
     {
-        return rns(_First, _Last, _Dest, (std.nk*)self);
+        return CopyValueRefRange(_First, _Last, _Dest, (std.nk*)self);
     }
 
     internal unsafe static ValueRef* ReadValueSlot(ValueRef** _It)
@@ -762,7 +762,7 @@ partial class Module1
         if ((0ul != pointer))
         {
             // The buffer is freed only when its stored pointer is not null.
-            kvj(pointer);
+            ReleaseStringBufferBlock(pointer);
         }
     }
 
@@ -797,12 +797,12 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool PathsEqual(boost.filesystem.path* lhs, boost.filesystem.path* rhs)
     {
-        return (0 == sdt(lhs, rhs));
+        return (0 == ComparePaths(lhs, rhs));
     }
 
     internal unsafe static boost.filesystem.path* AssignPathFromString(boost.filesystem.path* self, char* s)
     {
-        kus((ClearableBase*)self, s);
+        AssignWideString((ClearableBase*)self, s);
         return self;
     }
 
@@ -861,10 +861,10 @@ partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static void SetModuleStateObject(object value)
     {
-        // The cache is cleared before rsl stores the new object, so GetModuleStateObject never
+        // The cache is cleared before StoreModuleStateObject stores the new object, so GetModuleStateObject never
         // returns a handle from an earlier state.
         EncodedPointerCache = null;
-        rsl(value);
+        StoreModuleStateObject(value);
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -873,7 +873,7 @@ partial class Module1
     internal unsafe static bool HasModuleState()
     {
         int result;
-        if (null == rsm())
+        if (null == ReadModuleStateObject())
         {
             result = 0;
         }
@@ -904,12 +904,12 @@ partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static void ExitCriticalCount()
     {
-        // Every EnterCriticalCount needs exactly one matching call here. rsn runs when the count
+        // Every EnterCriticalCount needs exactly one matching call here. ClearModuleStateObject runs when the count
         // returns to 0, and an extra call would push it below 0 and skip that.
         ExitCount = (ExitCount + -1);
         if ((ExitCount == 0))
         {
-            rsn();
+            ClearModuleStateObject();
         }
     }
 
@@ -917,14 +917,14 @@ partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static void EnterMonitor()
     {
-        System.Threading.Monitor.Enter(rsm());
+        System.Threading.Monitor.Enter(ReadModuleStateObject());
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical]
     internal unsafe static void ExitMonitor()
     {
-        System.Threading.Monitor.Exit(rsm());
+        System.Threading.Monitor.Exit(ReadModuleStateObject());
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -1127,9 +1127,9 @@ partial class Module1
     [System.Security.SecuritySafeCritical]
     internal unsafe static void OnDefaultAppDomainInitFailed(q.LanguageSupport* self)
     {
-        // The message is stored before rti so it is current if loading fails from that point on.
+        // The message is stored before InitializeDefaultAppDomain so it is current if loading fails from that point on.
         SetLoadErrorMessage((bar*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        rti();
+        InitializeDefaultAppDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
@@ -1255,7 +1255,7 @@ partial class Module1
                 counted = true;
             }
 
-            rtw(self);
+            LoadCppModuleCore(self);
         }
         catch (System.Exception exception)
         {
@@ -1323,7 +1323,7 @@ partial class Module1
             {
                 std._Fac_node* node = kos;
                 kos = *((std._Fac_node**)kos);
-                ruk(node);
+                DestroyFacetNode(node);
                 // Facet nodes are 16 bytes. The same size is passed here and in ReleaseFacetNode.
                 delete((void*)node, 16ul);
             }
@@ -1333,8 +1333,8 @@ partial class Module1
 
     internal unsafe static void* ReleaseFacetNode(std._Fac_node* self, uint flags)
     {
-        ruk(self);
-        // Bit 1 of flags chooses whether the node's memory is freed after ruk. When it is set, the
+        DestroyFacetNode(self);
+        // Bit 1 of flags chooses whether the node's memory is freed after DestroyFacetNode. When it is set, the
         // returned pointer must not be dereferenced.
         if ((0u != (flags & 1u)))
         {

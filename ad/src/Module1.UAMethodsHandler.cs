@@ -93,7 +93,7 @@ internal partial class Module1
 
     internal static unsafe void ForwardConstruct(std.asm* allocator, std.are* pointer, std.ValueRef* first, std.ara* second)
     {
-        qbl(pointer, first, second);
+        ConstructAreNode(pointer, first, second);
     }
 
     internal static unsafe std.arx* InitVisualStudioHelper(std.arx* target, std._Zero_then_variadic_args_t tag, NetHelper.VisualStudioHelper** source)
@@ -125,10 +125,10 @@ internal partial class Module1
 
     internal static unsafe boost.adx* InitRangeFromPointer(boost.adx* range, std.ValueRef* source)
     {
-        // The default const_range_tag only selects the constant-range overload of qch. It carries
+        // The default const_range_tag only selects the constant-range overload of ConstructConstRange. It carries
         // no data.
         boost.iterator_range_detail.const_range_tag tag = default(boost.iterator_range_detail.const_range_tag);
-        qch(range, source, tag);
+        ConstructConstRange(range, source, tag);
         return range;
     }
 
@@ -205,7 +205,7 @@ internal partial class Module1
 
     internal static unsafe std.arb* CopyConstructRange(std.arb* target, std.arb* source)
     {
-        txy((std.ValueRef*)target, (std.ValueRef*)source);
+        CopyConstructValueRef((std.ValueRef*)target, (std.ValueRef*)source);
         return target;
     }
 
@@ -235,7 +235,7 @@ internal partial class Module1
     internal static unsafe boost.adx* InitRangeWithCount(boost.adx* range, std.ValueRef* source, int unused)
     {
         boost.iterator_range_detail.const_range_tag tag = default(boost.iterator_range_detail.const_range_tag);
-        qch(range, source, tag);
+        ConstructConstRange(range, source, tag);
         return range;
     }
 
@@ -269,7 +269,7 @@ internal partial class Module1
     internal static unsafe boost.adx* InitRangeFromHandle(boost.adx* range, std.ValueRef* source)
     {
         boost.iterator_range_detail.const_range_tag tag = default(boost.iterator_range_detail.const_range_tag);
-        qch(range, source, tag);
+        ConstructConstRange(range, source, tag);
         return range;
     }
 
@@ -315,18 +315,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong PathSize(boost.filesystem.path* p)
     {
-        return sas(p, null);
+        return PathSizeCore(p, null);
     }
 
     internal static unsafe ulong PathSize(boost.filesystem.path* p, boost.system.error_code* ec)
     {
-        return sas(p, ec);
+        return PathSizeCore(p, ec);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PathExists(boost.filesystem.path* p, boost.system.error_code* ec)
     {
-        return sbf(p, ec);
+        return PathExistsCore(p, ec);
     }
 
     /// <summary>
@@ -347,21 +347,21 @@ internal partial class Module1
 
     internal static unsafe void RenamePath(boost.filesystem.path* oldPath, boost.filesystem.path* newPath)
     {
-        sbc(oldPath, newPath, null);
+        RenamePathCore(oldPath, newPath, null);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PathExists(boost.filesystem.path* p)
     {
         // Like the single-argument PathSize, this passes null instead of an error_code.
-        return sbf(p, null);
+        return PathExistsCore(p, null);
     }
 
     internal static unsafe void CopyPath(boost.filesystem.path* from, boost.filesystem.path* to, boost.filesystem.copy_option option)
     {
         // The public copy_option value is cast directly to the detail enum. This relies on both
         // enums having the same underlying values.
-        sbh(from, to, (boost.filesystem.detail.copy_option)option, null);
+        CopyPathCore(from, to, (boost.filesystem.detail.copy_option)option, null);
     }
 
     internal static unsafe std.ios_base* SetBufferSizes(std.ios_base* iosBase)
@@ -379,7 +379,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PathIsSymlink(boost.filesystem.path* p)
     {
-        return sbl(p, null);
+        return PathIsSymlinkCore(p, null);
     }
 
     /// <summary>
@@ -530,10 +530,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The self-assignment check matters because the source slot is zeroed before qej runs. Without
-    /// the check, target and source would be the same slot, and it would be cleared before qej
+    /// The self-assignment check matters because the source slot is zeroed before ReplaceUAMethodsHandler runs. Without
+    /// the check, target and source would be the same slot, and it would be cleared before ReplaceUAMethodsHandler
     /// received the pointer it had just read. Clearing the source first leaves it empty, so the
-    /// pointer has only one holder once qej has it.
+    /// pointer has only one holder once ReplaceUAMethodsHandler has it.
     /// </summary>
     internal static unsafe std.atu* MoveAssignHandle(std.atu* target, std.atu* source)
     {
@@ -541,7 +541,7 @@ internal partial class Module1
         {
             NetHelper.NetUAMethodsHandler* handler = *(NetHelper.NetUAMethodsHandler**)source;
             *(long*)source = 0L;
-            qej(target, handler);
+            ReplaceUAMethodsHandler(target, handler);
         }
         return target;
     }
@@ -730,12 +730,12 @@ internal partial class Module1
 
     internal static unsafe void PushStruct(std.auu* list, Core.Struct* value)
     {
-        qgt(list, value);
+        EmplaceStruct(list, value);
     }
 
     internal static unsafe void ClearStructs(std.auu* list)
     {
-        qjl(list);
+        ClearStructsCore(list);
     }
 
     /// <summary>
@@ -783,7 +783,7 @@ internal partial class Module1
 
     internal static unsafe void PushItem(std.auz* list, std.aut* value)
     {
-        qhg(list, value);
+        EmplaceItem(list, value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -794,12 +794,12 @@ internal partial class Module1
 
     internal static unsafe void ClearAvaItems(std.ava* list)
     {
-        qjy(list);
+        ClearAvaItemsCore(list);
     }
 
     internal static unsafe void ClearAvbItems(std.avb* list)
     {
-        qka(list);
+        ClearAvbItemsCore(list);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -830,7 +830,7 @@ internal partial class Module1
 
     internal static unsafe void PushAvdValue(std.avd* list, std.agh* value)
     {
-        qhz(list, value);
+        EmplaceAvdValue(list, value);
     }
 
     internal static unsafe std.ave* GetAuhEnd(std.auh* node)
@@ -867,27 +867,27 @@ internal partial class Module1
 
     internal static unsafe void ClearAviItems(std.avi* list)
     {
-        qkn(list);
+        ClearAviItemsCore(list);
     }
 
     internal static unsafe void ClearAvkItems(std.avk* list)
     {
-        qkp(list);
+        ClearAvkItemsCore(list);
     }
 
     internal static unsafe void ClearAvlItems(std.avl* list)
     {
-        qku(list);
+        ClearAvlItemsCore(list);
     }
 
     internal static unsafe void ClearAvnItems(std.avn* list)
     {
-        qkx(list);
+        ClearAvnItemsCore(list);
     }
 
     internal static unsafe void PushUint(std.jm* list, uint* value)
     {
-        qiy(list, value);
+        EmplaceUint(list, value);
     }
 
     /// <summary>
@@ -1209,12 +1209,12 @@ internal partial class Module1
 
     internal static unsafe std.aug* AllocateStructBuffer(std.awh* allocator, ulong count)
     {
-        // This check runs before the multiply below, so an oversized count reaches kpv instead of
+        // This check runs before the multiply below, so an oversized count reaches ThrowArrayLengthTooLarge instead of
         // wrapping to a small byte count. The largest count that passes is ulong.MaxValue / 8 =
         // 2305843009213693951. One more would need more than 2^64 bytes.
         if (count > ulong.MaxValue / 8ul)
         {
-            kpv();
+            ThrowArrayLengthTooLarge();
         }
         return (std.aug*)AllocateBytes(count * 8ul);
     }
@@ -1230,7 +1230,7 @@ internal partial class Module1
         // ulong.MaxValue / 8 before the multiply, so the byte size cannot wrap.
         if (count > ulong.MaxValue / 8ul)
         {
-            kpv();
+            ThrowArrayLengthTooLarge();
         }
         return (std.auh*)AllocateBytes(count * 8ul);
     }
@@ -1246,7 +1246,7 @@ internal partial class Module1
         // For example, 10 elements request 80 bytes.
         if (count > ulong.MaxValue / 8ul)
         {
-            kpv();
+            ThrowArrayLengthTooLarge();
         }
         return (std.aui*)AllocateBytes(count * 8ul);
     }
@@ -1260,23 +1260,23 @@ internal partial class Module1
     {
         // Each node takes 72 bytes, so the limit is ulong.MaxValue / 72 = 256204778801521550. At
         // that count the product is 18446744073709551600, which still fits. Any count above it is
-        // sent to kpv before the multiply.
+        // sent to ThrowArrayLengthTooLarge before the multiply.
         if (count > ulong.MaxValue / 72ul)
         {
-            kpv();
+            ThrowArrayLengthTooLarge();
         }
         // For example, 56 nodes need 4032 bytes and take the small path in AllocateBytes. 57 nodes
-        // need 4104 bytes and go to kzp.
+        // need 4104 bytes and go to AllocateLargeBlock.
         return (std.avy*)AllocateBytes(count * 72ul);
     }
 
     internal static unsafe std.awa* AllocateNodeBufferB(std.awo* allocator, ulong count)
     {
         // This uses the same 72-byte element size and limit as AllocateNodeBuffer, so both kinds
-        // of node buffer split between @new and kzp at the same count.
+        // of node buffer split between @new and AllocateLargeBlock at the same count.
         if (count > ulong.MaxValue / 72ul)
         {
-            kpv();
+            ThrowArrayLengthTooLarge();
         }
         return (std.awa*)AllocateBytes(count * 72ul);
     }
@@ -1285,7 +1285,7 @@ internal partial class Module1
     {
         if (byteCount >= 4096ul)
         {
-            return kzp(byteCount);
+            return AllocateLargeBlock(byteCount);
         }
         return byteCount != 0ul ? @new(byteCount) : null;
     }

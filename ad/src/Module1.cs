@@ -9,7 +9,7 @@ internal unsafe partial class Module1
 	internal static extern void delete(void* block, ulong size);
 	internal static void ForwardConstructPair(std.AllocatorYs* allocator, NetHelper.CSharpProjectReference* _Ptr, NetHelper.CSharpProjectReference* value)
 	{
-		lng(_Ptr, value);
+		ConstructProjectReference(_Ptr, value);
 	}
 	internal static boost.property_tree.PropertyNodeYk* ReturnTreeNodePointer(boost.property_tree.PropertyNodeYk* _Arg)
 	{
@@ -17,7 +17,7 @@ internal unsafe partial class Module1
 	}
 	internal static void ForwardTreeAssign(std.AllocatorYu* allocator, boost.property_tree.PropertyNodeYk* _Ptr, boost.property_tree.PropertyNodeYk* value)
 	{
-		lpo(_Ptr, value);
+		ConstructPropertyTreeNode(_Ptr, value);
 	}
 	/// <summary>
 	/// Moves the stored pointer by _Off elements of 72 bytes each, so an _Off of 2 advances it 144
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
 	}
 	internal static void ForwardTreeAssignCopy(std.AllocatorYu* allocator, boost.property_tree.PropertyNodeYk* _Ptr, boost.property_tree.PropertyNodeYk* value)
 	{
-		lpo(_Ptr, value);
+		ConstructPropertyTreeNode(_Ptr, value);
 	}
 	internal static boost.multi_index.detail.IndexNode* ReadIndexNodePointer(boost.multi_index.detail.IndexNode** p, boost.mpl.fd tag)
 	{
@@ -71,14 +71,14 @@ internal unsafe partial class Module1
 		*(long*)_It = *(long*)_UIt;
 	}
 	/// <summary>
-	/// A zero buffer means nothing is held, so maa is never called with zero.
+	/// A zero buffer means nothing is held, so ReleaseSharedBufferBlock is never called with zero.
 	/// </summary>
 	internal static void ReleaseSharedBuffer(std.abq* self)
 	{
 		ulong buffer = (ulong)(*(long*)self);
 		if (buffer != 0)
 		{
-			maa(buffer);
+			ReleaseSharedBufferBlock(buffer);
 		}
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
@@ -96,13 +96,13 @@ internal unsafe partial class Module1
 		return (ulong)(*(long*)_Left) < (ulong)(*(long*)_Right);
 	}
 	/// <summary>
-	/// The default lvalue_tag selects the overload of mjv. Its contents are never read here. The
+	/// The default lvalue_tag selects the overload of InsertIndexEntryCore. Its contents are never read here. The
 	/// result is written into the caller's result buffer, which is also returned.
 	/// </summary>
 	internal static std.abu* InsertIndexEntry(boost.multi_index.zc* self, std.abu* result, std.ym* v)
 	{
 		boost.multi_index.detail.lvalue_tag tag;
-		mjv(self, result, v, tag);
+		InsertIndexEntryCore(self, result, v, tag);
 		return result;
 	}
 	internal static void NoOpStringRange(std.Offset* _First, std.Offset* _Last)
@@ -117,12 +117,12 @@ internal unsafe partial class Module1
 		return (void**)(_Arg);
 	}
 	/// <summary>
-	/// The default hh argument selects the mig overload and carries no data.
+	/// The default hh argument selects the InsertNodeWithKeyCore overload and carries no data.
 	/// </summary>
 	internal static boost.multi_index.detail.aac* InsertNodeWithKey(boost.multi_index.detail.aac* top, boost.multi_index.detail.aac* y, boost.multi_index.aak* key, std.ValueRef* x, std.aal* comp)
 	{
 		boost.mpl.hh defaulted;
-		return unchecked((boost.multi_index.detail.aac*)mig(top, y, key, x, comp, defaulted));
+		return unchecked((boost.multi_index.detail.aac*)InsertNodeWithKeyCore(top, y, key, x, comp, defaulted));
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool AreIteratorsEqual(boost.iterators.abo* self, boost.iterators.abo* x)
@@ -201,7 +201,7 @@ internal unsafe partial class Module1
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsNodeLess(std.aal* self, std.ValueRef* _Left, std.ValueRef* _Right)
 	{
-		return mpq(_Left, _Right) < 0;
+		return CompareValueRefs(_Left, _Right) < 0;
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsSbyteInRange(sbyte* unused, sbyte* _Val)
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
 	}
 	internal static void InsertIndexValue(boost.multi_index.zc* self, boost.multi_index.detail.IndexNode* x, std.ym* v)
 	{
-		mde((std.ym*)(x), v);
+		ConstructIndexValue((std.ym*)(x), v);
 	}
 	internal static boost.multi_index.detail.IndexSlot** ReturnIndexIteratorRef(boost.multi_index.detail.IndexSlot** _Arg)
 	{
@@ -302,7 +302,7 @@ internal unsafe partial class Module1
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsNodeLessOrd(std.ValueRef* _Left, std.ValueRef* _Right)
 	{
-		return mpq(_Left, _Right) < 0;
+		return CompareValueRefs(_Left, _Right) < 0;
 	}
 	internal static boost.typeindex.stl_type_index* WrapTypeInfo(boost.typeindex.stl_type_index* self, type_info* data)
 	{
@@ -316,16 +316,16 @@ internal unsafe partial class Module1
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsEqualNodeRef(std.ei* _Left, std.ei* _Right)
 	{
-		return mpw(_Left, _Right);
+		return AreNodeRefsEqual(_Left, _Right);
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsNotEqualNodeRef(std.ei* _Left, std.ei* _Right)
 	{
-		return !mpw(_Left, _Right);
+		return !AreNodeRefsEqual(_Left, _Right);
 	}
 	internal static std.ei* ResetNodeRef(std.ei* self)
 	{
-		mpz(self);
+		ResetNodeRefCore(self);
 		return self;
 	}
 	internal static type_info* ReadTypeInfo(boost.typeindex.stl_type_index* self)
@@ -386,11 +386,11 @@ internal unsafe partial class Module1
 	}
 	internal static void ResetOptionalIvValue(boost.optional_detail.iv* self)
 	{
-		mqx(self);
+		ResetOptionalValue(self);
 	}
 	internal static void ResetOptionalGsValue(boost.gs* self)
 	{
-		mqx((boost.optional_detail.iv*)(self));
+		ResetOptionalValue((boost.optional_detail.iv*)(self));
 	}
 	internal static void ConvertXmlParserError(boost.property_tree.xml_parser.xml_parser_error* self)
 	{
@@ -422,28 +422,28 @@ internal unsafe partial class Module1
 		return second;
 	}
 	/// <summary>
-	/// The default xz argument selects the mtd overload and carries no data.
+	/// The default xz argument selects the BuildTreeWithPathCore overload and carries no data.
 	/// </summary>
 	internal static boost.property_tree.PropertyNodeYk* BuildTreeWithPath(boost.property_tree.PropertyNodeYk* self, boost.property_tree.yi* path, std.ValueRef* value)
 	{
 		boost.property_tree.xz defaulted;
-		return mtd(self, path, value, defaulted);
+		return BuildTreeWithPathCore(self, path, value, defaulted);
 	}
 	/// <summary>
-	/// Same as BuildTreeWithPath, but goes through mte.
+	/// Same as BuildTreeWithPath, but goes through BuildTreeWithPathAltCore.
 	/// </summary>
 	internal static boost.property_tree.PropertyNodeYk* BuildTreeWithPathAlt(boost.property_tree.PropertyNodeYk* self, boost.property_tree.yi* path, std.ValueRef* value)
 	{
 		boost.property_tree.xz defaulted;
-		return mte(self, path, value, defaulted);
+		return BuildTreeWithPathAltCore(self, path, value, defaulted);
 	}
 	internal static void DestroyLocale(boost.property_tree.adq* self)
 	{
-		kre((std.locale*)(self));
+		DestroyStdLocale((std.locale*)(self));
 	}
 	internal static void DestroyLocaleAlt(boost.property_tree.adr* self)
 	{
-		kre((std.locale*)(self));
+		DestroyStdLocale((std.locale*)(self));
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsNonZeroHandle(boost.adu* self)
@@ -510,11 +510,11 @@ internal unsafe partial class Module1
 	}
 	internal static void AppendStringSource(std.kg* s, g.CharSequenceSource* e)
 	{
-		lbq(s, (sbyte*)(e));
+		AppendCharSequence(s, (sbyte*)(e));
 	}
 	internal static void AppendStringSourceAlt(std.kg* s, sbyte** e)
 	{
-		lbq(s, *(sbyte**)e);
+		AppendCharSequence(s, *(sbyte**)e);
 	}
 	internal static boost.multi_index.detail.yg* CastIteratorToNode(boost.iterators.aeh* self)
 	{
@@ -592,13 +592,13 @@ internal unsafe partial class Module1
 	{
 	}
 	/// <summary>
-	/// mwy runs first, while the proxy is still attached. The field is zeroed before the block is
+	/// TidyAelContainer runs first, while the proxy is still attached. The field is zeroed before the block is
 	/// deleted, so it never holds a freed pointer. The 16 bytes match the size of one proxy from
 	/// AllocateContainerProxy.
 	/// </summary>
 	internal static void DestroyContainerProxy(std.ael* self)
 	{
-		mwy(self);
+		TidyAelContainer(self);
 		std._Container_proxy* proxy = (std._Container_proxy*)(*(long*)self);
 		*(long*)self = 0;
 		delete((void*)(proxy), 16);
@@ -656,14 +656,14 @@ internal unsafe partial class Module1
 		return (ulong)(*(long*)self) == (ulong)(*(long*)x);
 	}
 	/// <summary>
-	/// Copies the range From to To of Input into self through lji, and returns self.
+	/// Copies the range From to To of Input into self through CopyStringRange, and returns self.
 	/// </summary>
 	internal static std.Offset* CopyStringRangeTo(std.Offset* self, std.ValueRef* Input, std.Offset From, std.Offset To)
 	{
 		std.em first;
 		std.em last = To;
 		first = From;
-		lji(Input, self, first, last);
+		CopyStringRange(Input, self, first, last);
 		return self;
 	}
 	internal static std.aeq* ReturnDequeVal(std.aeq* _Val)
@@ -701,10 +701,10 @@ internal unsafe partial class Module1
 		// still fits in a ulong.
 		if (_Count > 1152921504606846975)
 		{
-		kpv();
+		ThrowArrayLengthTooLarge();
 		}
 		ulong size = _Count * 16;
-		return (std._Container_proxy*)((size >= 4096) ? kzp(size) : ((size == 0) ? (void*)(0) : @new(size)));
+		return (std._Container_proxy*)((size >= 4096) ? AllocateLargeBlock(size) : ((size == 0) ? (void*)(0) : @new(size)));
 	}
 	internal static boost.multi_index.detail.yg* CastAehToNode(boost.iterators.aeh* self)
 	{
@@ -720,11 +720,11 @@ internal unsafe partial class Module1
 	}
 	internal static void InitStringAel(std.ael* self, sbyte* _Val)
 	{
-		nal(self, _Val);
+		InitStringAelCore(self, _Val);
 	}
 	internal static sbyte* GetAdnStringPtr(std.adn* self)
 	{
-		return mzz((std.afe*)(self));
+		return GetAfeStringPointer((std.afe*)(self));
 	}
 	internal static void NoOpAekPair(std.aek* self, std.aek* _Right)
 	{
@@ -746,10 +746,10 @@ internal unsafe partial class Module1
 		// ulong.
 		if (_Count > 2305843009213693951)
 		{
-		kpv();
+		ThrowArrayLengthTooLarge();
 		}
 		ulong size = _Count * 8;
-		return (sbyte**)((size >= 4096) ? kzp(size) : ((size == 0) ? (void*)(0) : @new(size)));
+		return (sbyte**)((size >= 4096) ? AllocateLargeBlock(size) : ((size == 0) ? (void*)(0) : @new(size)));
 	}
 	internal static std.ky* CastAelToKy(std.ael* self)
 	{
@@ -817,7 +817,7 @@ internal unsafe partial class Module1
 		// Same bound as AllocatePointerArray, so the returned byte count never wraps.
 		if (_Count > 2305843009213693951)
 		{
-		kpv();
+		ThrowArrayLengthTooLarge();
 		}
 		return _Count * 8;
 	}
@@ -849,14 +849,14 @@ internal unsafe partial class Module1
 		*_Right = t;
 	}
 	/// <summary>
-	/// A zero buffer means nothing is held, so kvr is never called with zero.
+	/// A zero buffer means nothing is held, so ReleaseAffBufferBlock is never called with zero.
 	/// </summary>
 	internal static void FreeAffBuffer(std.aff* self)
 	{
 		ulong buffer = (ulong)(*(long*)self);
 		if (buffer != 0)
 		{
-			kvr(buffer);
+			ReleaseAffBufferBlock(buffer);
 		}
 	}
 	internal static sbyte* ReadSbytePointerValue(sbyte** _It)
@@ -904,12 +904,12 @@ internal unsafe partial class Module1
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsLessStdRef(std.ValueRef* _Left, std.ValueRef* _Right)
 	{
-		return lsq(_Left, _Right);
+		return IsValueRefLess(_Left, _Right);
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsNotLessStdRef(std.ValueRef* _Left, std.ValueRef* _Right)
 	{
-		return !lsq(_Left, _Right);
+		return !IsValueRefLess(_Left, _Right);
 	}
 	internal static boost.any* ResetAny(boost.any* self)
 	{
@@ -1005,12 +1005,12 @@ internal unsafe partial class Module1
 		return self;
 	}
 	/// <summary>
-	/// All setup is done by kzz on the base-class view of self. Self is returned so the call can be
+	/// All setup is done by ConstructBaseSourceFileGenerator on the base-class view of self. Self is returned so the call can be
 	/// chained.
 	/// </summary>
 	internal static NetHelper.CustomMapTypeGenerator* InitCustomMapTypeGenerator(NetHelper.CustomMapTypeGenerator* self, Core.CoreContext* coreContext, std.ValueRef* projectName, std.ValueRef* solutionFolderPath)
 	{
-		kzz((NetHelper.BaseSourceFileGenerator*)(self), coreContext, projectName, solutionFolderPath);
+		ConstructBaseSourceFileGenerator((NetHelper.BaseSourceFileGenerator*)(self), coreContext, projectName, solutionFolderPath);
 		return self;
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
@@ -1027,11 +1027,11 @@ internal unsafe partial class Module1
 	}
 	internal static void ClearAgj(std.agj* self)
 	{
-		nfc(self);
+		ClearAgjCore(self);
 	}
 	internal static void ClearAgk(std.agk* self)
 	{
-		nff(self);
+		ClearAgkCore(self);
 	}
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
 	internal static bool IsAglNonNull(std.agl* self)
@@ -1053,6 +1053,6 @@ internal unsafe partial class Module1
 	}
 	internal static void ClearAgm(std.agm* self)
 	{
-		nfk(self);
+		ClearAgmCore(self);
 	}
 }
